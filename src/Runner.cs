@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component that adds no behaviour.
+/// </summary>
+public class Runner : MonoBehaviour {
+	void Start () {	
+	}
+	void Update () {
+	}
+}
