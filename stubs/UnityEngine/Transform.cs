@@ -1,0 +1,137 @@
+// Stand-in for the Unity engine's Transform and RectTransform: a hierarchy of local position,
+// rotation (a real quaternion) and scale, with the world values worked out through the parents.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum Space { World, Self }
+
+    public class Transform : Component, IEnumerable
+    {
+        internal readonly List<Transform> children = new List<Transform>();
+        Transform parentT;
+
+        public Vector3 localPosition = Vector3.zero;
+        public Quaternion localRotation = Quaternion.identity;
+        public Vector3 localScale = Vector3.one;
+
+        public Transform parent { get { return parentT; } set { SetParent(value, true); } }
+        public Transform root { get { Transform t = this; while (t.parentT != null) t = t.parentT; return t; } }
+        public int childCount { get { return children.Count; } }
+        public Transform GetChild(int i) { return children[i]; }
+        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
+
+        public Transform Find(string n)
+        {
+            Transform t = this;
+            foreach (string part in n.Split('/'))
+            {
+                Transform next = null;
+                foreach (Transform c in t.children) if (c.name == part) { next = c; break; }
+                if (next == null) return null;
+                t = next;
+            }
+            return t;
+        }
+        public Transform FindChild(string n) { return Find(n); }
+
+        public void SetParent(Transform p) { SetParent(p, true); }
+        public void SetParent(Transform p, bool worldPositionStays)
+        {
+            if (ReferenceEquals(p, parentT)) return;
+            Vector3 pos = position, scale = lossyScale;
+            Quaternion rot = rotation;
+            bool was = gameObject.activeInHierarchy;
+            if (parentT != null) parentT.children.Remove(this);
+            parentT = p;
+            if (p != null) p.children.Add(this);
+            if (worldPositionStays)
+            {
+                position = pos;
+                rotation = rot;
+                Vector3 ps = p == null ? Vector3.one : p.lossyScale;
+                localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
+            }
+            Engine.ActivationChanged(gameObject, was);
+        }
+        static float Div(float a, float b) { return b == 0 ? 0 : a / b; }
+
+        public void DetachChildren() { foreach (Transform c in children.ToArray()) c.parent = null; }
+        public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
+
+        public Vector3 position
+        {
+            get { return parentT == null ? localPosition : parentT.TransformPoint(localPosition); }
+            set { localPosition = parentT == null ? value : parentT.InverseTransformPoint(value); }
+        }
+        public Quaternion rotation
+        {
+            get { return parentT == null ? localRotation : parentT.rotation * localRotation; }
+            set { localRotation = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value; }
+        }
+        public Vector3 lossyScale { get { return parentT == null ? localScale : Vector3.Scale(parentT.lossyScale, localScale); } }
+        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
+        public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
+
+        public Vector3 right { get { return rotation * Vector3.right; } }
+        public Vector3 up { get { return rotation * Vector3.up; } }
+        public Vector3 forward { get { return rotation * Vector3.forward; } }
+
+        public Vector3 TransformPoint(Vector3 p)
+        {
+            Vector3 inParent = localRotation * Vector3.Scale(localScale, p) + localPosition;
+            return parentT == null ? inParent : parentT.TransformPoint(inParent);
+        }
+        public Vector3 InverseTransformPoint(Vector3 p)
+        {
+            Vector3 inParent = parentT == null ? p : parentT.InverseTransformPoint(p);
+            Vector3 v = Quaternion.Inverse(localRotation) * (inParent - localPosition);
+            return new Vector3(Div(v.x, localScale.x), Div(v.y, localScale.y), Div(v.z, localScale.z));
+        }
+        public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
+
+        public void Translate(Vector3 d) { Translate(d, Space.Self); }
+        public void Translate(Vector3 d, Space space) { position += space == Space.Self ? rotation * d : d; }
+        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
+
+        public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
+        public void Rotate(Vector3 euler, Space space)
+        {
+            Quaternion q = Quaternion.Euler(euler);
+            if (space == Space.Self) localRotation = localRotation * q;
+            else rotation = q * rotation;
+        }
+        public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
+        public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
+        public void Rotate(Vector3 axis, float angle, Space space)
+        {
+            Quaternion q = Quaternion.AngleAxis(angle, axis);
+            if (space == Space.Self) localRotation = localRotation * q;
+            else rotation = q * rotation;
+        }
+        public void RotateAround(Vector3 point, Vector3 axis, float angle)
+        {
+            Quaternion q = Quaternion.AngleAxis(angle, axis);
+            position = point + q * (position - point);
+            rotation = q * rotation;
+        }
+        public void LookAt(Vector3 target) { LookAt(target, Vector3.up); }
+        public void LookAt(Vector3 target, Vector3 worldUp)
+        {
+            Vector3 d = target - position;
+            if (d.sqrMagnitude > 1e-10f) rotation = Quaternion.LookRotation(d, worldUp);
+        }
+        public void LookAt(Transform target) { LookAt(target.position); }
+    }
+
+    public class RectTransform : Transform
+    {
+        public Vector2 anchoredPosition
+        {
+            get { return localPosition; }
+            set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
+        }
+        public Vector2 sizeDelta;
+    }
+}

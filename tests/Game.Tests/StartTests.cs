@@ -1,0 +1,18 @@
+using UnityEngine;
+using Xunit;
+
+public class StartTests
+{
+	[Fact]
+	public void FirstRunSetsTheSaveDefaults()
+	{
+		Fresh.Start();
+		Assert.Equal("", PlayerPrefs.GetString("diff", "unset"));
+		Assert.Equal(1, PlayerPrefs.GetInt("level0_won"));
+		Assert.Equal(1, PlayerPrefs.GetInt("elevel0_won"));
+		Assert.Equal(1, PlayerPrefs.GetInt("hlevel0_won"));
+		Assert.Equal(1, PlayerPrefs.GetInt("graph"));
+		Assert.Equal(1, PlayerPrefs.GetInt("ads"));
+		Assert.Equal(1, PlayerPrefs.GetInt("llvl"));
+	}
+}
