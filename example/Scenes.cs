@@ -10,6 +10,8 @@ public static partial class Scenes
 	public static void Register()
 	{
 		Engine.AddScene("splash", Splash);
+		Engine.AddScene("languages", () => MainCamera());
+		Engine.AddScene("menu", () => MainCamera());
 	}
 
 	// ------------------------------------------------------------------ helpers

@@ -45,11 +45,13 @@ public class MoveTo_RepeaterUntil : MonoBehaviour {
 		h1.Add("easetype",es1);
 		h1.Add("delay",delay1);
 		h1.Add("oncomplete","moveBack");
+		h1.Add("oncompletetarget",gameObject);
 		h2.Add("position",to2);
 		h2.Add("time",time2);
 		h2.Add("easetype",es2);
 		h2.Add("delay",delay2);
 		h2.Add("oncomplete","moveTo");
+		h2.Add("oncompletetarget",gameObject);
 		h3.Add("position",to3);
 		h3.Add("time",time3);
 		h3.Add("easetype",es3);

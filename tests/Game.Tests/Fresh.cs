@@ -34,8 +34,7 @@ static class Fresh
 	/// </summary>
 	public static void Start(params string[] prefs)
 	{
-		foreach (KeyValuePair<FieldInfo, object> p in initial)
-			p.Key.SetValue(null, p.Value is Array ? ((Array)p.Value).Clone() : p.Value);
+		Statics();
 		string path = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N") + ".prefs");
 		List<string> lines = new List<string>();
 		foreach (string p in prefs)
@@ -45,6 +44,23 @@ static class Fresh
 		}
 		File.WriteAllLines(path, lines);
 		Host.Start(path);
+	}
+
+	/// <summary>
+	/// An empty engine with only the objects a test makes, made as a scene file would make them.
+	/// </summary>
+	public static void Bare(Action build)
+	{
+		Statics();
+		Engine.Reset();
+		DG.Tweening.DOTween.KillAll();
+		Engine.Build(build);
+	}
+
+	static void Statics()
+	{
+		foreach (KeyValuePair<FieldInfo, object> p in initial)
+			p.Key.SetValue(null, p.Value is Array ? ((Array)p.Value).Clone() : p.Value);
 	}
 
 	/// <summary>

@@ -15,4 +15,14 @@ public class StartTests
 		Assert.Equal(1, PlayerPrefs.GetInt("ads"));
 		Assert.Equal(1, PlayerPrefs.GetInt("llvl"));
 	}
+
+	[Fact]
+	public void SplashGoesToLanguagesOnAFirstRunAndToTheMenuLater()
+	{
+		Fresh.Start();
+		Assert.True(Fresh.WaitFor("languages", 12f));
+
+		Fresh.Start("lng=2", "diff=\"h\"");
+		Assert.True(Fresh.WaitFor("menu", 12f));
+	}
 }
