@@ -42,15 +42,17 @@ public static class Host
 	/// </summary>
 	public static bool Tap(string name)
 	{
-		Collider2D col = null;
-		foreach (Collider2D c in UnityEngine.Object.FindObjectsOfType<Collider2D>())
-			if (c.name == name && c.enabled) col = c;
-		if (col == null || Camera.main == null)
+		GameObject go = null;
+		foreach (GameObject g in Engine.All)
+			if (g.name == name && g.activeInHierarchy)
+				go = g;
+		if (go == null || Camera.main == null)
 		{
-			Console.WriteLine("no such button: " + name);
+			Console.WriteLine("no such object: " + name);
 			return false;
 		}
-		Vector3 screen = Camera.main.WorldToScreenPoint(col.bounds.center);
+		Collider2D col = go.GetComponent<Collider2D>();
+		Vector3 screen = Camera.main.WorldToScreenPoint(col != null ? col.bounds.center : go.transform.position);
 		Engine.Press(screen);
 		Engine.Frame(Step);
 		Engine.Release();
@@ -110,6 +112,12 @@ public static class Host
 		UnityEngine.UI.Text ut = go.GetComponent<UnityEngine.UI.Text>();
 		if (ut != null && ut.text != "")
 			sb.Append(" \"").Append(ut.text).Append('"');
+		Collider2D col = go.GetComponent<Collider2D>();
+		if (col != null && !col.enabled)
+			sb.Append(" (off)");
+		Renderer r = go.GetComponent<Renderer>();
+		if (r != null && !r.enabled)
+			sb.Append(" (hidden)");
 		sb.Append('\n');
 		foreach (Transform child in go.transform)
 			if (child.gameObject.activeSelf)

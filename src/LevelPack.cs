@@ -8,13 +8,13 @@ public class LevelPack : MonoBehaviour
 	// Use this for initialization
 	void Start () {
         // Level 1 is always unlocked, so a fresh install counts at least one.
-        PlayerPrefs.SetInt("level" + 1, 1);
+        PlayerPrefs.SetInt(LevelLoader.diff + "level" + 1, 1);
         PlayerPrefs.SetInt("levels", levels);
         int won=0;
         for (int i = 1; i <= levels; i++)
         {
-            // Counts unlocked levels without a difficulty prefix.
-            if (PlayerPrefs.GetInt("level" + i) == 1)
+            // Counts the unlocked levels of the current difficulty.
+            if (PlayerPrefs.GetInt(LevelLoader.diff + "level" + i) == 1)
             {
                 won++;
             }

@@ -1,5 +1,6 @@
 // Heyzap ads SDK (HeyzapAds, HZIncentivizedAd rewarded video): a plain stand-in, no ad service is rebuilt.
-// A fetch succeeds while the network is reachable; a shown video completes on a later frame.
+// A fetch answers a second later: a video is available if the network is reachable then, else
+// "fetch_failed"; a shown video completes on a later frame.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -20,7 +21,7 @@ namespace Heyzap
 
         const string Tag = "default";
         static AdDisplayListener listener;
-        static bool available, failing;
+        static bool available, fetching;
         static Runner runner;
 
         // Runs the SDK's later callbacks on the engine's frame loop; kept across scene loads.
@@ -34,21 +35,14 @@ namespace Heyzap
 
         public static bool IsAvailable() { return available; }
 
-        // Online (or with a video already cached) the video is available at once; offline the
-        // listener hears "fetch_failed" on the next frame (later, so a retry from it cannot recurse).
         public static void Fetch()
         {
-            if (available || Application.internetReachability != NetworkReachability.NotReachable)
-            {
-                available = true;
-                Console.WriteLine("[Heyzap] fetch incentivized: available");
-                Tell("available");
-                return;
-            }
-            Console.WriteLine("[Heyzap] fetch incentivized: no network");
-            if (failing) return;
-            failing = true;
-            Run(FailLater());
+            // A fetch still waiting dies with its runner (a reset engine); a new one may start.
+            if (runner == null) fetching = false;
+            if (available || fetching) return;
+            fetching = true;
+            Console.WriteLine("[Heyzap] fetch incentivized");
+            Run(FetchLater());
         }
 
         // "show" at once; "incentivized_result_complete" then "hide" on the next frame.
@@ -66,11 +60,13 @@ namespace Heyzap
             Run(FinishLater());
         }
 
-        static IEnumerator FailLater()
+        static IEnumerator FetchLater()
         {
-            yield return null;
-            failing = false;
-            if (!available) Tell("fetch_failed");
+            yield return new WaitForSecondsRealtime(1f);
+            fetching = false;
+            available = Application.internetReachability != NetworkReachability.NotReachable;
+            Console.WriteLine("[Heyzap] fetch incentivized: " + (available ? "available" : "failed"));
+            Tell(available ? "available" : "fetch_failed");
         }
 
         static IEnumerator FinishLater()

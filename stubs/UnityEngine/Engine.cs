@@ -337,7 +337,12 @@ namespace UnityEngine
         static void Rehome(Transform from, Transform to)
         {
             to.localPosition = from.localPosition; to.localRotation = from.localRotation; to.localScale = from.localScale;
-            typeof(GameObject).GetField("trans", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(to.gameObject, to);
+            Transform parent = from.parent;
+            if (parent != null) parent.children[parent.children.IndexOf(from)] = to;
+            to.parentT = parent;
+            to.children.AddRange(from.children);
+            foreach (Transform c in from.children) c.parentT = to;
+            to.gameObject.trans = to;
         }
 
         internal static void Awaken(GameObject go, Component c)

@@ -81,7 +81,7 @@ namespace UnityEngine
     {
         internal readonly List<Component> comps = new List<Component>();
         internal bool selfActive = true, keep, asset;
-        Transform trans;
+        internal Transform trans;
 
         public string tag = "Untagged";
         public int layer;

@@ -15,6 +15,24 @@ using Xunit;
 static class Fresh
 {
 	static readonly List<KeyValuePair<FieldInfo, object>> initial = new List<KeyValuePair<FieldInfo, object>>();
+	static StringWriter output = new StringWriter();
+
+	/// <summary>
+	/// What the game and the stand-ins wrote since the start.
+	/// </summary>
+	public static string Printed
+	{
+		get { return output.ToString(); }
+	}
+
+	/// <summary>
+	/// A launch that goes on to a scene at once, as the editor opens it.
+	/// </summary>
+	public static void Open(string scene, params string[] prefs)
+	{
+		Start(prefs);
+		Host.Command("load " + scene);
+	}
 
 	static Fresh()
 	{
@@ -35,6 +53,20 @@ static class Fresh
 	public static void Start(params string[] prefs)
 	{
 		Statics();
+		output = new StringWriter();
+		Console.SetOut(output);
+		// The service stand-ins forget the last test, as a new process and account would.
+		foreach (Type t in new[] { typeof(Social), typeof(Heyzap.HZIncentivizedAd), typeof(GameAnalyticsSDK.GameAnalytics) })
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			{
+				object v = f.GetValue(null);
+				if (v is System.Collections.IDictionary && !((System.Collections.IDictionary)v).IsReadOnly)
+					((System.Collections.IDictionary)v).Clear();
+				else if (v is System.Collections.IList)
+					((System.Collections.IList)v).Clear();
+				else if (!f.IsInitOnly && !f.IsLiteral)
+					f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+			}
 		string path = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N") + ".prefs");
 		List<string> lines = new List<string>();
 		foreach (string p in prefs)
