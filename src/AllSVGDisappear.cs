@@ -52,9 +52,7 @@ public class AllSVGDisappear : MonoBehaviour
                     playerSVG.color -= svgStep * Time.deltaTime;
                     pixelinSVG_1.color -= svgStep * Time.deltaTime;
                     pixelinSVG_2.color -= svgStep * Time.deltaTime;
-                    // Assigns rather than subtracts, so the shadow takes a small step-sized colour
-                    // instead of fading from its last value.
-                    shadow.color = svgStep * Time.deltaTime;
+                    shadow.color -= svgStep * Time.deltaTime;
                 }
                 else
                 {

@@ -54,7 +54,7 @@ public class Level41_SpecialShooter : MonoBehaviour {
 			GameObject e = Instantiate(Explosion) as GameObject;
 			e.transform.position = transform.position;
 			iTween.ScaleTo(e, iTween.Hash("time", 0.5f, "x", 3, "y", 3, "easetype", iTween.EaseType.easeInExpo));
-			e.transform.parent = gameObject.GetComponentInParent<Transform>();
+			e.transform.parent = transform.parent;
 			
 			Sound1.Play();
 			Sound2.Play();

@@ -158,7 +158,7 @@ public class Level55_Hard : MonoBehaviour {
 	/// </summary>
 	IEnumerator _Update(){
 		speed = AC1.Evaluate(Time.time-Timer);
-		rot += speed * Time.time;
+		rot += speed * Time.deltaTime;
 		transform.eulerAngles = new Vector3(0,0,rot);
 
 		for(int i =0;i<lights.Length;i++){

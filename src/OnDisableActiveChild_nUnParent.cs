@@ -16,12 +16,11 @@ public class OnDisableActiveChild_nUnParent : MonoBehaviour {
 	}
 
     /// <summary>
-    /// Activates the child when this object is disabled. The parent assignment is kept as it
-    /// stands.
+    /// Unparents and activates the child when this object is disabled.
     /// </summary>
     void OnDisable()
     {
-        child.transform.parent = child.transform;
+        child.transform.parent = null;
         child.SetActive(true);
     }
 

@@ -207,7 +207,7 @@ public class Player_Script : MonoBehaviour
     {
         iTween.ValueTo(this.gameObject, iTween.Hash(
                         "time", 0.2f,
-                        "easeype", iTween.EaseType.linear,
+                        "easetype", iTween.EaseType.linear,
                         "from", 0,
                         "to", 0.1,
                         "onupdate", "colorUpdate"));
@@ -217,7 +217,7 @@ public class Player_Script : MonoBehaviour
     {
         iTween.ValueTo(this.gameObject, iTween.Hash(
                         "time", 0.2f,
-                        "easeype", iTween.EaseType.linear,
+                        "easetype", iTween.EaseType.linear,
                         "from", 0.1,
                         "to", 0,
                         "onupdate", "colorUpdate"));

@@ -40,6 +40,8 @@ namespace UnityEngine
         public void SetParent(Transform p, bool worldPositionStays)
         {
             if (ReferenceEquals(p, parentT)) return;
+            // Unity refuses a parent inside the object's own tree.
+            if (p != null && p.IsChildOf(this)) { Debug.LogError("Can't make " + name + " a child of itself"); return; }
             Vector3 pos = position, scale = lossyScale;
             Quaternion rot = rotation;
             bool was = gameObject.activeInHierarchy;

@@ -1,4 +1,5 @@
 using DG.Tweening;
+using SVGImporter;
 using UnityEngine;
 using Xunit;
 
@@ -7,13 +8,35 @@ using Xunit;
 /// </summary>
 public class MechanicsTests
 {
-	static GameObject Player(float x, float y)
+	static GameObject Player(float x, float y, string name = "Player")
 	{
-		GameObject p = new GameObject("Player");
+		GameObject p = new GameObject(name);
 		p.transform.position = new Vector3(x, y, 0f);
 		p.AddComponent<BoxCollider2D>();
 		p.AddComponent<Rigidbody2D>().isKinematic = true;
 		return p;
+	}
+
+	static T Make<T>(string name, float x = 0f, float y = 0f, Transform parent = null) where T : Component
+	{
+		GameObject go = new GameObject(name);
+		go.transform.position = new Vector3(x, y, 0f);
+		if (parent != null)
+			go.transform.SetParent(parent, false);
+		return go.AddComponent<T>();
+	}
+
+	static AudioSource Sound(GameObject go, float length)
+	{
+		AudioSource s = go.AddComponent<AudioSource>();
+		s.clip = new AudioClip(go.name, length);
+		s.playOnAwake = false;
+		return s;
+	}
+
+	static void Trigger(Component c)
+	{
+		c.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
 	}
 
 	[Fact]
@@ -77,5 +100,535 @@ public class MechanicsTests
 		Assert.Equal(Vector3.zero, rep.Childs[2].localPosition);
 		Host.Wait(0.8f);
 		Assert.Equal(2f, rep.transform.position.y, 1);
+	}
+
+	// a. per-frame movers
+	[Fact]
+	public void HunterWaitsThenChasesThePlayerAndIsDroppedFarBehind()
+	{
+		GameObject player = null;
+		Hunter late = null, touched = null;
+		Fresh.Bare(() =>
+		{
+			player = Player(10f, 0f);
+			late = Make<Hunter>("Hunter");
+			late.StartDelay = 1f;
+			late.maxDistance = 20f;
+			touched = Make<Hunter>("Hunter2", 10.5f, 3f);
+			Trigger(touched);
+			touched.StartDelay = 100f;
+			touched.freezeX = true;
+		});
+		Host.Wait(0.9f);
+		Assert.Equal(Vector3.zero, late.transform.position);
+		Assert.False(touched.hunt);
+		touched.transform.position = new Vector3(10.5f, 0.5f, 0f);
+		Host.Wait(1.1f);
+		// Speed 0.05 * DeltaTimer 50: 2.5 units a second since the delay ran out.
+		Assert.Equal(2.5f, late.transform.position.x, 0.1f);
+		Assert.True(touched.hunt);
+		Time.timeScale = 0f;
+		Host.Wait(0.5f);
+		Assert.Equal(2.5f, late.transform.position.x, 0.1f);
+		Time.timeScale = 1f;
+		player.transform.position = new Vector3(0f, 40f, 0f);
+		Host.Wait(0.1f);
+		Assert.True(late == null);
+		Assert.Equal(10.5f, touched.transform.position.x);
+	}
+
+	// b. iTween ping-pong repeaters, commanded by message
+	[Fact]
+	public void VisesSwingAndBiteAndTellTheirCircubeToActOneLegPerReturn()
+	{
+		Level12_Vises vises = null;
+		MoveToRepeater cube = null;
+		Animation jaw = null;
+		Fresh.Bare(() =>
+		{
+			vises = Make<Level12_Vises>("Vises");
+			vises.to = new Vector3(0f, 3f, 0f);
+			vises.es1 = vises.es2 = iTween.EaseType.linear;
+			jaw = Make<Animation>("Jaw");
+			jaw.clip = new AnimationClip("bite", 0.5f);
+			jaw.playAutomatically = false;
+			vises.child1 = jaw.gameObject;
+			vises.circube1 = new GameObject("Circubes");
+			vises.circube2 = new GameObject("Empty");
+			cube = Make<MoveToRepeater>("Circube", 0f, 0f, vises.circube1.transform);
+			cube.commandable = true;
+			cube.to = new Vector3(4f, 0f, 0f);
+			cube.es1 = cube.es2 = iTween.EaseType.linear;
+		});
+		Host.Wait(0.3f);
+		Assert.True(jaw.isPlaying);
+		Assert.Equal(0.9f, vises.transform.position.y, 0.1f);
+		Assert.Equal(Vector3.zero, cube.transform.position);
+		Host.Wait(1.2f);
+		Assert.Equal(1.5f, vises.transform.position.y, 0.1f);
+		Assert.Equal(2f, cube.transform.position.x, 0.1f);
+		Host.Wait(1f);
+		Assert.Equal(4f, cube.transform.position.x);
+		Assert.Equal(1.5f, vises.transform.position.y, 0.1f);
+		Host.Wait(2f);
+		Assert.Equal(0f, cube.transform.position.x);
+	}
+
+	// c. one-shot moves started by a trigger
+	[Fact]
+	public void UfoSplitsSpinsInItsParentsFrameThenClosesAndFliesToItsPlace()
+	{
+		GameObject player = null;
+		Level6_UFO ufo = null;
+		Fresh.Bare(() =>
+		{
+			player = Player(-10f, 0f);
+			Transform level = new GameObject("Level").transform;
+			level.eulerAngles = new Vector3(0f, 0f, 90f);
+			ufo = Make<Level6_UFO>("UFO", 0f, 0f, level);
+			Trigger(ufo);
+			ufo.ufo1 = Make<SinCos_UpDown>("Ufo1", 0f, 0f, ufo.transform).gameObject;
+			ufo.ufo2 = Make<SinCos_UpDown>("Ufo2", 0f, 0f, ufo.transform).gameObject;
+			ufo.ufo1.GetComponent<SinCos_UpDown>().yy = -0.5f;
+			ufo.ufo2.GetComponent<SinCos_UpDown>().yy = 0.5f;
+			ufo.es = ufo.es2 = ufo.es3 = iTween.EaseType.linear;
+			ufo.time = ufo.time2 = ufo.time3 = 1f;
+			ufo.y1 = -2f;
+			ufo.y2 = 2f;
+			ufo.pos = new Vector3(6f, 1f, 0f);
+		});
+		Host.Wait(0.5f);
+		Assert.Equal(-0.5f, ufo.ufo1.transform.position.y, 0.001f);
+		player.transform.position = Vector3.zero;
+		Host.Wait(0.6f);
+		Assert.False(ufo.ufo1.GetComponent<SinCos_UpDown>().enabled);
+		Assert.Equal(-1.4f, ufo.ufo1.transform.position.y, 0.1f);
+		Host.Wait(0.6f);
+		// -180 degrees in the UFO's own frame: 270 in the world under the turned level.
+		Assert.True(ufo.transform.localRotation == Quaternion.Euler(0f, 0f, 180f));
+		Assert.True(ufo.transform.rotation == Quaternion.Euler(0f, 0f, 270f));
+		Host.Wait(2f);
+		Assert.Equal(-0.24f, ufo.ufo1.transform.position.y, 0.001f);
+		Assert.Equal(0.24f, ufo.ufo2.transform.position.y, 0.001f);
+		Assert.Equal(new Vector3(6f, 1f, 0f), ufo.transform.position);
+		Assert.False(ufo.enabled);
+	}
+
+	// e. trigger and timer relays
+	[Fact]
+	public void LeverHeldSendsGoActivatesAndFreesTheCagedAndTheRelayWaitsItsDelay()
+	{
+		Lever lever = null;
+		OnTriggerEnterSendMessageToChilds relay = null;
+		OnTriggerRotate byLever = null, byRelay = null;
+		GameObject gate = null, cage = null, bird = null;
+		Fresh.Bare(() =>
+		{
+			Make<Camera>("Camera").tag = "MainCamera";
+			Player(-10f, 0f, "PlayerBody");
+			lever = Make<Lever>("Lever");
+			Trigger(lever);
+			lever.time = 1f;
+			lever.grey = Make<SVGRenderer>("Grey", 0f, 0f, lever.transform).transform;
+			lever.red = new GameObject("Red");
+			lever.red.SetActive(false);
+			byLever = Make<OnTriggerRotate>("Door");
+			byRelay = Make<OnTriggerRotate>("Hatch");
+			byLever.to = byRelay.to = new Vector3(0f, 0f, 90f);
+			byLever.time = byRelay.time = 0.2f;
+			lever.movetoChilds = new[] { byLever.gameObject };
+			gate = new GameObject("Gate");
+			gate.SetActive(false);
+			lever.activateChilds = new[] { gate };
+			cage = Make<OnDisableActiveChild_nUnParent>("Cage").gameObject;
+			bird = new GameObject("Bird");
+			bird.transform.SetParent(cage.transform);
+			bird.SetActive(false);
+			cage.GetComponent<OnDisableActiveChild_nUnParent>().child = bird;
+			lever.destroyChilds = new[] { cage };
+			lever.rotateChilds = new GameObject[0];
+			relay = Make<OnTriggerEnterSendMessageToChilds>("Relay", -10f, 0f);
+			Trigger(relay);
+			relay.childs = new[] { byRelay.gameObject };
+			relay.message = "go";
+			relay.delay = 0.5f;
+		});
+		Host.Wait(0.3f);
+		Assert.True(byRelay.transform.rotation == Quaternion.identity);
+		Host.Wait(0.5f);
+		Assert.True(byRelay.transform.rotation == Quaternion.Euler(0f, 0f, 90f));
+		Assert.False(relay.enabled);
+		GameObject.Find("PlayerBody").transform.position = Vector3.zero;
+		Host.Wait(0.5f);
+		Assert.True(lever.red.activeSelf);
+		Assert.Equal(1.5f, lever.grey.localScale.x, 0.05f);
+		Assert.False(gate.activeSelf);
+		Host.Wait(0.8f);
+		Assert.True(byLever.transform.rotation == Quaternion.Euler(0f, 0f, 90f));
+		Assert.Equal(Color.red, lever.grey.GetComponent<SVGRenderer>().color);
+		Assert.True(gate.activeSelf);
+		Assert.True(cage == null);
+		Assert.True(bird != null && bird.activeInHierarchy && bird.transform.parent == null);
+	}
+
+	// f. colour and opacity fades
+	[Fact]
+	public void SvgsFadeByTweenAndDistanceThenTheEndFadesAllButThePlayerAndThenThePlayerAndShadow()
+	{
+		ColorTo_SVG glow = null;
+		SVGRenderer spike = null, body = null;
+		Transform point = null;
+		AllSVGDisappear end = null;
+		Fresh.Bare(() =>
+		{
+			glow = Make<ColorTo_SVG>("Glow");
+			Make<SVGRenderer>("GlowSprite", 0f, 0f, glow.transform);
+			glow.delay = 0.5f;
+			glow.time = 1f;
+			glow.es = iTween.EaseType.linear;
+			glow.color1 = new Color(1f, 0f, 0f, 0f);
+			glow.color2 = Color.red;
+			spike = Make<SVGRenderer>("Spike", 3f, 0f);
+			spike.gameObject.AddComponent<DistanceOpa>();
+			point = Make<DistanceOpa_Point>("Point").transform;
+			end = Make<AllSVGDisappear>("Player");
+			end.tag = "Player";
+			body = Make<SVGRenderer>("PlayerSprite");
+			Make<SVGRenderer>("PixelinSprite");
+			Make<SVGRenderer>("PixelinSprite_2");
+			Make<SpriteRenderer>("Pic").gameObject.AddComponent<MaskRanger>();
+			end.shadowObj = Make<SpriteRenderer>("Shadow").gameObject;
+			end.dLight = Make<SFLight>("Light");
+			end.delay = 0.5f;
+			end.delay2 = 1f;
+			end.svgStep = end.lightStep = new Color(0f, 0f, 0f, 0.5f);
+		});
+		Host.Wait(1f);
+		SVGRenderer glowSprite = glow.GetComponentInChildren<SVGRenderer>();
+		Assert.Equal(0.5f, glowSprite.color.a, 0.05f);
+		Assert.Equal(0.4f, spike.color.a, 0.01f);
+		point.position = new Vector3(2f, 0f, 0f);
+		Host.Wait(0.6f);
+		Assert.Equal(Color.red, glowSprite.color);
+		Assert.Equal(0.8f, spike.color.a, 0.01f);
+
+		end.DISAPPEAR();
+		Host.Wait(1f);
+		// Half a second waited, half a second of the others fading at 0.5 a second.
+		Assert.Equal(0.55f, spike.color.a, 0.03f);
+		Assert.Equal(0.75f, glowSprite.color.a, 0.03f);
+		Assert.Equal(0.75f, end.dLight.color.a, 0.03f);
+		Assert.Equal(1f, body.color.a);
+		Assert.Equal(0.39f, end.shadowObj.GetComponent<SpriteRenderer>().color.a, 0.001f);
+		Host.Wait(1f);
+		// Then the player and its shadow fade at the same pace, from where they were.
+		Assert.Equal(0.3f, spike.color.a, 0.03f);
+		Assert.Equal(0.75f, body.color.a, 0.03f);
+		Color shadow = end.shadowObj.GetComponent<SpriteRenderer>().color;
+		Assert.Equal(0.14f, shadow.a, 0.03f);
+		Assert.Equal(1f, shadow.r);
+	}
+
+	// g. shooters
+	[Fact]
+	public void ObstacleShooterAimsAtThePlayerFadesInFiresAndRecyclesItsArrows()
+	{
+		ObstacleShooter shooter = null;
+		Transform level = null;
+		Engine.AddAsset("Prefabs/TestArrow", () =>
+		{
+			GameObject arrow = new GameObject("Arrow");
+			Make<SVGRenderer>("ArrowSprite", 0f, 0f, arrow.transform);
+			return arrow;
+		});
+		Fresh.Bare(() =>
+		{
+			Player(-20f, 0f);
+			level = new GameObject("Level").transform;
+			shooter = Make<ObstacleShooter>("Shooter", 0f, 0f, level);
+			Sound(shooter.gameObject, 0.3f);
+			shooter.ArrowObject = Resources.Load("Prefabs/TestArrow");
+			shooter.ArrowCount = 2;
+			shooter.Interval = 2f;
+			shooter.startShoot = true;
+			shooter.shootPlayer = true;
+			shooter.SpeedFactor = 10f;
+		});
+		Host.Wait(0.25f);
+		// The pool's slots 0 and 1 follow the shooter in the level; slot 1 fires first.
+		Transform first = level.GetChild(2), second = level.GetChild(1);
+		Assert.Equal(Vector3.zero, first.position);
+		Assert.Equal(0.5f, first.GetComponentInChildren<SVGRenderer>().color.a, 0.05f);
+		Assert.Equal(new Vector3(50f, 50f, -3f), second.position);
+		Host.Wait(0.3f);
+		Assert.True(shooter.GetComponent<AudioSource>().isPlaying);
+		Host.Wait(1f);
+		// Flying at 10 units a second toward the player on the left.
+		Assert.Equal(-10.5f, first.position.x, 0.2f);
+		Assert.Equal(0f, first.position.y, 0.001f);
+		Host.Wait(2f);
+		Assert.Equal(new Vector3(50f, 50f, -3f), first.position);
+		Assert.Equal(-10.5f, second.position.x, 0.2f);
+		Host.Wait(0.6f);
+		Assert.Equal(Vector3.zero, first.position);
+		Assert.True(first.GetComponentInChildren<SVGRenderer>().color.a < 1f);
+	}
+
+	[Fact]
+	public void SpecialShooterFlyingIntoTheWallLeavesItsBlastBehindInTheLevel()
+	{
+		Level41_SpecialShooter arrow = null;
+		Transform level = null;
+		Fresh.Bare(() =>
+		{
+			level = new GameObject("Level").transform;
+			arrow = Make<Level41_SpecialShooter>("Arrow", 0f, 0f, level);
+			Trigger(arrow);
+			arrow.gameObject.AddComponent<Rigidbody2D>().isKinematic = true;
+			arrow.shootDelay = 0.5f;
+			arrow.Explosion = new GameObject("Blast");
+			arrow.Explosion.transform.position = new Vector3(0f, -50f, 0f);
+			arrow.Sound1 = Sound(arrow.Explosion, 2f);
+			arrow.Sound2 = Sound(level.gameObject, 2f);
+			arrow.explode1 = Make<Explosion>("Boom1");
+			arrow.explode2 = Make<Explosion>("Boom2");
+			Make<BoxCollider2D>("Wall", 0f, 6f);
+		});
+		Host.Wait(1.2f);
+		// 15 units up in 3 seconds, after the delay.
+		Assert.Equal(3.5f, arrow.transform.position.y, 0.1f);
+		Explosion boom = arrow.explode1;
+		AudioSource sound = arrow.Sound1;
+		Host.Wait(0.5f);
+		Assert.True(arrow == null);
+		Assert.True(boom.exploded && sound.isPlaying);
+		GameObject blast = GameObject.Find("Blast(Clone)");
+		Assert.NotNull(blast);
+		Assert.Same(level, blast.transform.parent);
+		Assert.Equal(5f, blast.transform.position.y, 0.1f);
+		Host.Wait(0.5f);
+		Assert.Equal(new Vector3(3f, 3f, 1f), blast.transform.localScale);
+	}
+
+	// h. physics pieces
+	[Fact]
+	public void MoonFragmentFallsPushedWhenTouchedAndItsRollerExplodesOnThePlayer()
+	{
+		GameObject player = null;
+		BigMoonFragment moon = null;
+		Roller roller = null;
+		Explosion blast = null;
+		Fresh.Bare(() =>
+		{
+			player = Player(-10f, 0f);
+			moon = Make<BigMoonFragment>("Moon", 0f, 5f);
+			Trigger(moon);
+			moon.gameObject.AddComponent<Rigidbody2D>();
+			moon.target = new GameObject("Target");
+			moon.target.transform.position = new Vector3(10f, 5f, 0f);
+			moon.force = 50f;
+			moon.shadow = new GameObject("MoonShadow");
+			roller = moon.roller1 = Make<Roller>("Roller", 20f, 10f);
+			roller.speed = 1f;
+			Trigger(roller);
+			blast = Make<Explosion>("Blast", 0f, 0f, roller.transform);
+			moon.roller2 = Make<Roller>("Roller2", 30f, 10f);
+		});
+		Host.Wait(0.5f);
+		Assert.Equal(new Vector3(0f, 5f, 0f), moon.transform.position);
+		Assert.False(roller.enabled);
+		player.transform.position = new Vector3(0f, 5f, 0f);
+		Host.Wait(0.05f);
+		Assert.False(moon.GetComponent<Rigidbody2D>().isKinematic);
+		Assert.False(moon.shadow.activeSelf);
+		Assert.False(roller.enabled);
+		Host.Wait(0.95f);
+		// Pushed 10 units a second toward the target, falling under gravity.
+		Assert.Equal(9.5f, moon.transform.position.x, 0.5f);
+		Assert.Equal(0.6f, moon.transform.position.y, 0.5f);
+		Assert.True(roller.enabled);
+		Assert.NotEqual(0f, roller.transform.eulerAngles.z);
+		player.transform.position = roller.transform.position;
+		Host.Wait(0.05f);
+		Assert.True(blast.exploded);
+		Assert.False(roller.gameObject.activeSelf);
+	}
+
+	// i. camera and time effects
+	[Fact]
+	public void SlowMoSlowsTimeAndTakesControlThenGivesBoth()
+	{
+		SimpleMoverXY_script mover = null;
+		Fresh.Bare(() =>
+		{
+			mover = Make<SimpleMoverXY_script>("Player");
+			OnEnableSlowMo slow = Make<OnEnableSlowMo>("SlowMo");
+			slow.from = 1f;
+			slow.to1 = 0.25f;
+			slow.to2 = 1f;
+			slow.time1 = slow.time2 = 0.5f;
+			slow.delay2 = 1f;
+			slow.es1 = slow.es2 = iTween.EaseType.linear;
+		});
+		Engine.SetKey(KeyCode.RightArrow, true);
+		Host.Wait(0.2f);
+		Assert.True(Time.timeScale < 1f && Time.timeScale > 0.25f);
+		Host.Wait(1.3f);
+		Assert.Equal(0.25f, Time.timeScale);
+		Assert.Equal(0f, mover.transform.position.x);
+		// The second phase waits one second of scaled time: four real seconds.
+		Host.Wait(3f);
+		Assert.Equal(0.25f, Time.timeScale);
+		Assert.Equal(0f, mover.transform.position.x);
+		Host.Wait(1f);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.True(mover.transform.position.x > 0.5f);
+		Engine.SetKey(KeyCode.RightArrow, false);
+	}
+
+	// j. animations and sounds
+	[Fact]
+	public void PlayerEntryAnimatesThenHidesAPieceAndPlaysASoundThenFadesIt()
+	{
+		GameObject player = null;
+		OnTriggerStartAnimate cubes = null;
+		AudioSource horn = null;
+		Fresh.Bare(() =>
+		{
+			player = Player(-10f, 0f);
+			cubes = Make<OnTriggerStartAnimate>("Cubes");
+			Trigger(cubes);
+			Animation fall = cubes.gameObject.AddComponent<Animation>();
+			fall.clip = new AnimationClip("fall", 1f);
+			fall.playAutomatically = false;
+			cubes.delay = 0.5f;
+			cubes.disableAfter = true;
+			OnTriggerPlaySound_Timer timer = Make<OnTriggerPlaySound_Timer>("Horn");
+			Trigger(timer);
+			horn = Sound(timer.gameObject, 10f);
+			timer.delay = 0.5f;
+			timer.duration = 1f;
+			timer.fade = true;
+			timer.fadeStep = 0.25f;
+		});
+		Host.Wait(0.6f);
+		Assert.False(cubes.GetComponent<Animation>().isPlaying);
+		Assert.False(horn.isPlaying);
+		player.transform.position = Vector3.zero;
+		Host.Wait(0.3f);
+		Assert.False(cubes.GetComponent<Animation>().isPlaying);
+		Assert.False(horn.isPlaying);
+		Host.Wait(0.4f);
+		Assert.True(cubes.GetComponent<Animation>().IsPlaying("fall"));
+		Assert.True(horn.isPlaying);
+		Host.Wait(0.9f);
+		// Played for a second after the delay, then down by a quarter every tenth of a second.
+		Assert.False(cubes.gameObject.activeSelf);
+		Assert.Equal(0.75f, horn.volume);
+		Host.Wait(0.5f);
+		Assert.False(horn.isPlaying);
+		Assert.Equal(0f, horn.volume);
+	}
+
+	// k. stage and boss sequences
+	[Fact]
+	public void Level37ObstaclesCycleUntilThePlayerComesThenPackInTheMiddleByTheirAddOnsReports()
+	{
+		GameObject player = null;
+		Level37_Obstacles stage = null;
+		Fresh.Bare(() =>
+		{
+			player = Player(-10f, 0f, "PlayerBody");
+			stage = Make<Level37_Obstacles>("Stage");
+			Trigger(stage);
+			stage.Obstacles = new GameObject[7];
+			stage.boxes = new GameObject[7];
+			for (int i = 0; i < 7; i++)
+			{
+				Level37_Obstacles_addon addon = Make<Level37_Obstacles_addon>("Obstacle" + i, i - 3f, 0f, stage.transform);
+				addon.dad = stage;
+				stage.Obstacles[i] = addon.gameObject;
+				stage.boxes[i] = Make<SpriteRenderer>("Box" + i, 0f, 0f, addon.transform).gameObject;
+			}
+			Make<Level37_Wave>("Wave", 0f, -5f, stage.transform).startSpeed = new Vector3(0f, 5f, 0f);
+			stage.Son = new GameObject("Son");
+			stage.Line1 = new GameObject("Line1");
+			stage.Line2 = new GameObject("Line2");
+			stage.WLine1 = new GameObject("WLine1");
+			stage.WLine2 = new GameObject("WLine2");
+			stage.Ball1 = new GameObject("Ball1");
+			stage.Ball2 = new GameObject("Ball2");
+			stage.Magnets = new GameObject("Magnets");
+			stage.Aura1 = new GameObject("Aura1");
+			stage.Aura2 = new GameObject("Aura2");
+			stage.Aura1.SetActive(false);
+			stage.Aura2.SetActive(false);
+			stage.auraSound = Sound(stage.Aura1, 10f);
+			stage.audios = new[] { Sound(stage.gameObject, 1f), Sound(stage.Line1, 1f), Sound(stage.Line2, 1f) };
+			stage.leftshake = Sound(stage.Son, 1f);
+		});
+		Host.Wait(2.5f);
+		// Raised at 1.3 s: the obstacles up, their boxes up in their own frame.
+		Assert.Equal(2.748f, stage.Obstacles[3].transform.position.y, 0.001f);
+		Assert.Equal(0.45f, stage.boxes[3].transform.localPosition.y, 0.001f);
+		Host.Wait(1.2f);
+		Assert.Equal(-4.15f, stage.Obstacles[3].transform.position.y, 0.001f);
+		Assert.Equal(-0.45f, stage.boxes[3].transform.localPosition.y, 0.001f);
+
+		player.transform.position = Vector3.zero;
+		Host.Wait(1.1f);
+		Assert.True(stage.Aura1.activeSelf);
+		Assert.False(stage.Aura2.activeSelf);
+		Host.Wait(5f);
+		// The cycle stopped; every obstacle met in the middle, packed round the centre one.
+		Assert.True(stage.Aura2.activeSelf);
+		for (int i = 0; i < 7; i++)
+		{
+			Assert.Equal(0f, stage.Obstacles[i].transform.position.y, 0.001f);
+			Assert.Equal((i - 3) * 0.49675f, stage.Obstacles[i].transform.localPosition.x, 0.001f);
+		}
+		Assert.Equal(1.1f, stage.Son.transform.position.x, 0.001f);
+		Assert.Equal(10f, stage.Ball1.transform.position.y, 0.001f);
+		Assert.Equal(0f, stage.auraSound.volume, 0.001f);
+	}
+
+	[Fact]
+	public void Level55HardRollsThePlayerInThenSpinsAtItsCurvesDegreesPerSecond()
+	{
+		Level55_Hard hard = null;
+		SimpleMoverXY_script player = null;
+		Fresh.Bare(() =>
+		{
+			Make<Camera>("Camera").tag = "MainCamera";
+			player = Make<SimpleMoverXY_script>("Player", 0f, -10f);
+			hard = Make<Level55_Hard>("Hard");
+			hard.wheel = Make<SVGRenderer>("Wheel").transform;
+			hard.centre = new GameObject("Centre").transform;
+			hard.AC1 = new AnimationCurve(new Keyframe(0f, 90f), new Keyframe(100f, 90f));
+			hard.AC2 = hard.AC3 = new AnimationCurve(new Keyframe(0f, -1f));
+			hard.sound = Sound(hard.gameObject, 60f);
+			hard.anim3 = Make<Animation>("Anim3");
+			hard.anim3.clip = new AnimationClip("Level55_Anim3", 1f);
+			hard.anim3.gameObject.AddComponent<SVGRenderer>();
+			hard.anim3.gameObject.SetActive(false);
+			hard.red1 = Make<SVGRenderer>("Red1");
+			hard.red1.color = new Color(1f, 0f, 0f, 0f);
+			hard.red2 = Make<SVGRenderer>("Red2");
+			hard.RedCentreSVG = Make<SVGRenderer>("RedCentre");
+			hard.illusion = Make<SVGRenderer>("Illusion");
+			hard.lights = new SpriteRenderer[0];
+		});
+		Host.Wait(0.1f);
+		hard.Roll();
+		Host.Wait(2.1f);
+		Assert.Equal(0f, player.transform.position.y, 0.001f);
+		Assert.True(hard.anim3.gameObject.activeSelf && hard.anim3.isPlaying);
+		Host.Wait(4f);
+		// The reds have turned; Roll2 has started the spin from 30 degrees.
+		Assert.Equal(Color.red, hard.red1.color);
+		float z = hard.transform.eulerAngles.z;
+		Assert.InRange(z, 30f, 45f);
+		Host.Wait(1f);
+		Assert.Equal(z + 90f, hard.transform.eulerAngles.z, 1.5f);
 	}
 }
