@@ -10,7 +10,7 @@ public static partial class Scenes
 	/// The player starts at PPosition on the left and runs right to Pixelin; on the way one
 	/// obstacle moves up and down, and a checkpoint waits below the path.
 	/// </summary>
-	static void Level(int number)
+	static void Level(string diff, int number)
 	{
 		// The camera, with the two overlays CameraController fades, and the lights.
 		Camera cam = MainCamera();
@@ -51,9 +51,12 @@ public static partial class Scenes
 		fade.dLight = light;
 		fade.shadowObj = Make<SpriteRenderer>("Shadow", null, 0f, -1f).gameObject;
 
-		// The end: Pixelin's trigger and its sprites.
+		// The end: Pixelin's trigger, wide enough to hold the player it places 0.89 from its centre,
+		// and its sprites.
 		GameObject end = Make("Pixelin", null, 7.5f, 0f);
-		end.AddComponent<BoxCollider2D>().isTrigger = true;
+		BoxCollider2D endArea = end.AddComponent<BoxCollider2D>();
+		endArea.isTrigger = true;
+		endArea.size = new Vector2(2.5f, 2.5f);
 		Pixelin pixelin = end.AddComponent<Pixelin>();
 		pixelin.way = Pixelin.Ways.right;
 		pixelin.time = 0.5f;
@@ -76,6 +79,11 @@ public static partial class Scenes
 		ps.redline = line;
 		Make<SpriteRenderer>("MaskRanger").gameObject.AddComponent<MaskRanger>();
 		Text("Title", Make<LevelTitleName>("LevelTitle", null, 0f, 4f).transform);
+		Text("Hint", Make<TutorialName>("Tutorial", null, 0f, -4f).transform);
+		// The first level spells the game's name in six pieces, which fade as the player leaves.
+		if (number == 1)
+			for (int i = 1; i <= 6; i++)
+				Svg("cutext" + i, null, -7f + 2f * i, 2f).gameObject.AddComponent<MaskRanger_SVG>().player = player;
 		GameObject pause = Button("Pause", null, 8.3f, 4.6f, "II", 0.8f);
 		pause.transform.localPosition = new Vector3(8.3f, 4.6f, -1f);
 
@@ -91,6 +99,12 @@ public static partial class Scenes
 
 		CheckPointObject(number);
 		Backgrounds();
+		if (number == LevelLoader.levels)
+		{
+			if (diff == "e") EasyEnding();
+			else if (diff == "") NormalEnding();
+			else HardEnding(player);
+		}
 	}
 
 	/// <summary>
@@ -138,6 +152,146 @@ public static partial class Scenes
 			backs.backs[i].sharedMaterial = new Material("lit");
 			backs.backs[i].transform.localPosition = new Vector3(0f, 0f, 5f);
 		}
+	}
+
+	// ------------------------------------------------------------------ level 55
+
+	// A curve that holds one value.
+	static AnimationCurve Flat(float v)
+	{
+		return AnimationCurve.Linear(0f, v, 1f, v);
+	}
+
+	/// <summary>
+	/// A trigger on the path that sends the ending's messages, each after its delay, once the
+	/// player enters.
+	/// </summary>
+	static void Relay(GameObject to, float x, params object[] messageDelays)
+	{
+		GameObject zone = Make("EndingZone", null, x, 0f);
+		zone.AddComponent<BoxCollider2D>().isTrigger = true;
+		for (int i = 0; i < messageDelays.Length; i += 2)
+		{
+			OnTriggerEnterSendMessageToChilds relay = zone.AddComponent<OnTriggerEnterSendMessageToChilds>();
+			relay.childs = new[] { to };
+			relay.message = (string)messageDelays[i];
+			relay.delay = (float)messageDelays[i + 1];
+		}
+	}
+
+	/// <summary>
+	/// Easy: the wheel rolls the player over, then it falls into the candle's light, which dies out.
+	/// </summary>
+	static void EasyEnding()
+	{
+		Level55_Easy end = Make<Level55_Easy>("Level55_Easy");
+		end.centre = Make("Centre").transform;
+		end.rotator = Make("Rotator").transform;
+		end.wheel = Make("Wheel").transform;
+		Svg("WheelSprite", end.wheel);
+		end.brick = Make("Brick").transform;
+		end.deathIn = Make("DeathIn", end.centre, 0f, -4f).transform;
+		end.AC0 = end.AC3 = Flat(-1f);
+		end.AC = Flat(1f);
+		end.CandleCurve = AnimationCurve.Linear(0f, 0f, 2f, -2f);
+		end.lightRend = Make<SpriteRenderer>("Candle");
+		end.Pixin1 = Svg("Pixin1", null);
+		end.Pixin2 = Svg("Pixin2", null);
+		end.catchAnimus = Anim(Make("Catcher"), "Level55_CatcherAnimus", 1f);
+		end.sound1 = Sound(end.gameObject, "roll", 20f);
+		Relay(end.gameObject, -4f, "Roll", 0f, "TheEnd", 22f);
+	}
+
+	/// <summary>
+	/// Normal: the same roll, then the head opens its eye and the screen goes black.
+	/// </summary>
+	static void NormalEnding()
+	{
+		Level55_Normal end = Make<Level55_Normal>("Level55_Normal");
+		end.centre = Make("Centre").transform;
+		end.rotator = Make("Rotator").transform;
+		end.wheel = Make("Wheel").transform;
+		Svg("WheelSprite", end.wheel);
+		end.brick = Make("Brick").transform;
+		end.Head = Make("Head", end.centre, 80f, 0f).transform;
+		end.AC0 = Flat(-1f);
+		end.ACx = end.ACy = Flat(1f);
+		end.lightRend = Make<SpriteRenderer>("Light");
+		end.blackSprite = Svg("Black", null);
+		end.blackSprite.color = Color.clear;
+		end.Animes = new[] { Anim(Make("Eye"), "Level55_Eye", 1f) };
+		end.catchAnimus1 = Anim(Make("Catcher1"), "Level55_CatcherAnimus2", 1f);
+		end.catchAnimus2 = Anim(Make("Catcher2"), "Level55_CatcherAnimus", 1f);
+		end.mask1 = Make("Mask1").transform;
+		end.mask2 = Make("Mask2").transform;
+		end.maskLead = Make("MaskLead").transform;
+		end.glow = Make("Glow").transform;
+		end.sound1 = Sound(end.gameObject, "roll", 20f);
+		end.sound2 = Sound(end.gameObject, "catch", 1f);
+		end.sound3 = Sound(end.gameObject, "eye", 1f);
+		end.sound4 = Sound(end.gameObject, "open", 3f);
+		Relay(end.gameObject, -4f, "Roll", 0f, "OpenEye", 22f);
+	}
+
+	/// <summary>
+	/// Hard: the player sinks into the red centre, the wheel spins down, fifteen cube clips play
+	/// one after another and the red star shines.
+	/// </summary>
+	static void HardEnding(GameObject player)
+	{
+		Level55_Hard end = Make<Level55_Hard>("Level55_Hard");
+		end.centre = Make("Centre").transform;
+		end.wheel = end.Wheel = Make("Wheel").transform;
+		Svg("WheelSprite", end.wheel);
+		end.AC1 = AnimationCurve.Linear(0f, 90f, 10f, 0f);
+		end.AC2 = end.AC3 = Flat(-1f);
+		end.illusion = Svg("Illusion", null);
+		end.lights = new[] { Make<SpriteRenderer>("Light1"), Make<SpriteRenderer>("Light2") };
+		end.red1 = Svg("Red1", null);
+		end.red2 = Svg("Red2", null);
+		end.RedCentre = Make("RedCentre").transform;
+		end.RedCentreSVG = end.RedCentre.gameObject.AddComponent<SVGRenderer>();
+		end.light = Make("EndLight").transform;
+		end.Stars = Make("Stars");
+		end.Stars.SetActive(false);
+		end.Stars1 = end.Stars2 = new Transform[0];
+		end.anim1 = Anim(Make("Catcher1"), "Level55_CatcherAnimus2", 1f);
+		end.anim2 = Anim(Make("Catcher2"), "Level55_CatcherAnimus2", 1f);
+		end.anim3 = Anim(Make("Anim3"), "Level55_Sink", 1f);
+		end.anim3.gameObject.AddComponent<SVGRenderer>();
+		end.sound = Sound(end.gameObject, "spin", 20f);
+
+		// The cube clips: each one's end asks for the next, the last one's for the shine.
+		end.anim = Make("Cubanimes");
+		Level55h_Cubanimes cubes = end.anim.AddComponent<Level55h_Cubanimes>();
+		cubes.animus = end.anim.AddComponent<Animation>();
+		cubes.animus.playAutomatically = false;
+		cubes.animus.clips = new AnimationClip[15];
+		cubes.rends = new SVGRenderer[15];
+		for (int i = 0; i < 15; i++)
+		{
+			cubes.animus.clips[i] = EndEvent(new AnimationClip("Cubanimus_" + (i + 1), 0.5f), i < 14 ? "NextAnimation" : "EndLastAnimation");
+			cubes.rends[i] = Svg("Cube" + (i + 1), end.anim.transform);
+		}
+		cubes.animus.clip = cubes.animus.clips[0];
+		cubes.black = Make<SpriteRenderer>("Black", end.anim.transform);
+		cubes.blur = Make<SpriteRenderer>("Blur", end.anim.transform);
+		cubes.backs = new SpriteRenderer[0];
+		cubes.redStar = Svg("RedStar", end.anim.transform);
+		cubes.starAoe = Make<SpriteRenderer>("StarAoe", end.anim.transform);
+		cubes.redLine = Make("RedLine", end.anim.transform).transform;
+		cubes.shine = Anim(Make("Shine", end.anim.transform), "Level55_Shine", 1f);
+		cubes.starScale = Make("StarScale", end.anim.transform).transform;
+		cubes.expScale = Make("ExpScale", end.anim.transform).transform;
+		cubes.expoScale = Make("ExpoScale", cubes.expScale).transform;
+		cubes.sound = Sound(end.anim, "shine", 5f);
+		cubes.audioS1 = Sound(end.anim, "move", 0.5f);
+		cubes.audioS2 = Sound(end.anim, "hit", 0.5f);
+		cubes.clips = new[] { Clip("move", 0.5f), Clip("beam", 0.5f), Clip("end", 1f), Clip("teleportegg", 1f) };
+		cubes.hitClips = new[] { Clip("hit", 0.3f) };
+		cubes.playerMover = player.GetComponent<SimpleMoverXY_script>();
+		end.anim.SetActive(false);
+		Relay(end.gameObject, -4f, "Roll", 0f);
 	}
 
 	// ------------------------------------------------------------------ prefabs

@@ -18,12 +18,15 @@ public static partial class Scenes
 			for (int i = 1; i <= LevelLoader.levels; i++)
 			{
 				int n = i;
-				Engine.AddScene(diff + "level" + i, () => Level(n));
+				string d = diff;
+				Engine.AddScene(diff + "level" + i, () => Level(d, n));
 			}
 		Engine.AddAsset("Prefabs/LevelEnd", LevelEndPrefab);
 		Engine.AddAsset("Prefabs/Dead", () => Make("Dead"));
 		Engine.AddAsset("Prefabs/CrossAnim", () => Make("CrossAnim"));
 		Engine.AddAsset("Prefabs/Stars", () => Make<SpriteRenderer>("Stars").gameObject);
+		Engine.AddAsset("Sounds/Switcher/H_switcher", () => Clip("H_switcher", 0.5f));
+		Engine.AddAsset("Sounds/Switcher/K_switcher", () => Clip("K_switcher", 0.5f));
 	}
 
 	// ------------------------------------------------------------------ helpers
@@ -90,6 +93,13 @@ public static partial class Scenes
 		return a;
 	}
 
+	// A clip whose end sends a message to its object, as the art's animation events do.
+	static AnimationClip EndEvent(AnimationClip clip, string message)
+	{
+		clip.AddEvent(new AnimationEvent { time = clip.length, functionName = message });
+		return clip;
+	}
+
 	static SVGRenderer Svg(string name, Transform parent, float x = 0f, float y = 0f)
 	{
 		return Make<SVGRenderer>(name, parent, x, y);
@@ -151,6 +161,8 @@ public static partial class Scenes
 		music.b_menu_source = m.AddComponent<AudioSource>();
 		music.a_game_source = m.AddComponent<AudioSource>();
 		music.b_game_source = m.AddComponent<AudioSource>();
+		foreach (AudioSource source in m.GetComponents<AudioSource>())
+			source.volume = 0f;
 		music.clips = new AudioClip[6];
 		music.clips[0] = Clip("menu_ambient", 120f);
 		for (int i = 1; i < 6; i++)

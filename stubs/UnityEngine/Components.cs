@@ -346,11 +346,20 @@ namespace UnityEngine
 
     public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 
+    // A message the clip sends to its object when its time passes, as the art's animation events do.
+    public class AnimationEvent
+    {
+        public float time;
+        public string functionName;
+    }
+
     public class AnimationClip : Object
     {
         public float length;
         public WrapMode wrapMode;
+        public AnimationEvent[] events = new AnimationEvent[0];
         public AnimationClip(string name, float length) { this.name = name; this.length = length; }
+        public void AddEvent(AnimationEvent e) { Array.Resize(ref events, events.Length + 1); events[events.Length - 1] = e; }
     }
 
     public class AnimationState
@@ -395,9 +404,9 @@ namespace UnityEngine
         {
             AnimationState s = State(name);
             if (s == null) return false;
-            foreach (AnimationState o in states.Values) o.enabled = false;
+            // The others stop; this one goes on from its time (0 unless a script set it).
+            foreach (AnimationState o in states.Values) if (o != s) { o.enabled = false; o.time = 0f; }
             s.enabled = true;
-            s.time = 0f;
             return true;
         }
         public void Stop() { foreach (AnimationState s in states.Values) { s.enabled = false; s.time = 0f; } }
@@ -407,10 +416,15 @@ namespace UnityEngine
         internal override void Tick(float unscaled)
         {
             if (!enabled) return;
-            foreach (AnimationState s in states.Values)
+            foreach (AnimationState s in new List<AnimationState>(states.Values))
             {
                 if (!s.enabled) continue;
+                float before = s.time;
                 s.time += Time.deltaTime * s.speed;
+                foreach (AnimationEvent e in s.clip.events)
+                    if (e.time > Math.Min(before, s.time) && e.time <= Math.Max(before, s.time))
+                        gameObject.SendMessage(e.functionName, SendMessageOptions.RequireReceiver);
+                if (!s.enabled) continue;
                 WrapMode mode = s.clip.wrapMode != WrapMode.Default ? s.clip.wrapMode : wrapMode;
                 if (mode == WrapMode.Loop || mode == WrapMode.PingPong || mode == WrapMode.ClampForever) continue;
                 if (s.time >= s.clip.length || s.time < 0f) { s.enabled = false; s.time = 0f; }
