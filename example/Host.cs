@@ -112,12 +112,16 @@ public static class Host
 		UnityEngine.UI.Text ut = go.GetComponent<UnityEngine.UI.Text>();
 		if (ut != null && ut.text != "")
 			sb.Append(" \"").Append(ut.text).Append('"');
-		Collider2D col = go.GetComponent<Collider2D>();
-		if (col != null && !col.enabled)
-			sb.Append(" (off)");
-		Renderer r = go.GetComponent<Renderer>();
-		if (r != null && !r.enabled)
-			sb.Append(" (hidden)");
+		foreach (Component c in go.GetComponents<Component>())
+		{
+			AudioSource a = c as AudioSource;
+			if (a != null && (a.isPlaying || a.mute))
+				sb.Append(a.isPlaying ? " (plays " + a.clip.name + " at " + a.volume.ToString("0.##", CultureInfo.InvariantCulture) + ")" : "").Append(a.mute ? " (muted)" : "");
+			else if (c is Behaviour && !((Behaviour)c).enabled)
+				sb.Append(" (" + c.GetType().Name + " off)");
+			else if (c is Renderer && !((Renderer)c).enabled)
+				sb.Append(" (hidden)");
+		}
 		sb.Append('\n');
 		foreach (Transform child in go.transform)
 			if (child.gameObject.activeSelf)
