@@ -631,4 +631,60 @@ public class MechanicsTests
 		Host.Wait(1f);
 		Assert.Equal(z + 90f, hard.transform.eulerAngles.z, 1.5f);
 	}
+
+	[Fact]
+	public void DeveloperToolsRunWhenASceneHoldsThem()
+	{
+		// PlayerAI walks the player right while the finger is down, without control or harm.
+		Fresh.Open("level2", "lng=1");
+		PlayerAI ai = null;
+		Engine.Build(() =>
+		{
+			ai = new GameObject("PlayerAI").AddComponent<PlayerAI>();
+			ai.floats = new float[] { 0.5f, 0.5f, 0.5f, 0.5f };
+			ai.timeScale = 1f;
+		});
+		Host.Hold(false, 2f);
+		Assert.True(GameObject.Find("Player").transform.position.x > -1f);
+		Assert.True(Object.FindObjectOfType<Player_Script>().untouchable);
+
+		// SlowMo: time runs at its scale while the finger is down.
+		SlowMo slow = null;
+		TapToStop tap = null;
+		SoundSettingsTool sound = null;
+		Fresh.Bare(() =>
+		{
+			slow = new GameObject("SlowMo").AddComponent<SlowMo>();
+			slow.scale = 0.3f;
+			tap = new GameObject("TapToStop").AddComponent<TapToStop>();
+			GameObject panel = new GameObject("Settings", typeof(RectTransform));
+			panel.AddComponent<UnityEngine.UI.InputField>();
+			sound = panel.AddComponent<SoundSettingsTool>();
+		});
+		Engine.Press(Vector2.zero);
+		Host.Wait(0.1f);
+		Assert.Equal(0.3f, Time.timeScale);
+		float x = tap.transform.position.x;
+		Host.Wait(0.1f);
+		Assert.Equal(x, tap.transform.position.x);
+		Engine.Release();
+		Host.Wait(0.1f);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.True(tap.transform.position.x > x);
+
+		// SoundSettingsTool: Escape opens the panel, Escape again takes the typed volume.
+		Assert.Equal(1000f, sound.transform.localPosition.y);
+		Host.Key(KeyCode.Escape);
+		Assert.Equal(0f, sound.transform.localPosition.y);
+		sound.GetComponent<UnityEngine.UI.InputField>().text = "0.25";
+		Host.Key(KeyCode.Escape);
+		Assert.Equal(0.25f, sound.volume);
+		SoundSettingAddon addon = null;
+		Engine.Build(() =>
+		{
+			addon = new GameObject("Source").AddComponent<SoundSettingAddon>();
+			addon.gameObject.AddComponent<AudioSource>();
+		});
+		Assert.Equal(0.25f, addon.GetComponent<AudioSource>().volume);
+	}
 }
