@@ -10,6 +10,5 @@ public class SFRenderer : MonoBehaviour
 public class SFLight : MonoBehaviour
 {
     public float radius = 1f;
-    public float intensity = 1f;
     public Color color = Color.white;
 }

@@ -17,6 +17,5 @@ namespace SVGImporter
 
     public class SVGFrameAnimator : MonoBehaviour
     {
-        public int frameIndex;
     }
 }

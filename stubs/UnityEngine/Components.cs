@@ -94,7 +94,7 @@ namespace UnityEngine
 
     public class BoxCollider2D : Collider2D
     {
-        public Vector2 size = Vector2.one;
+        public Vector2 size = new Vector2(1f, 1f);
         internal override Vector2 Half { get { return size / 2f; } }
     }
 
@@ -122,10 +122,7 @@ namespace UnityEngine
         public Collider2D collider { get; private set; }
         public GameObject gameObject { get { return collider.gameObject; } }
         public Transform transform { get { return collider.transform; } }
-        public Rigidbody2D rigidbody { get { return collider.attachedRigidbody; } }
     }
-
-    public enum ForceMode2D { Force, Impulse }
 
     public class Rigidbody2D : Component
     {
@@ -141,11 +138,9 @@ namespace UnityEngine
             set { Vector3 e = transform.eulerAngles; transform.eulerAngles = new Vector3(e.x, e.y, value); }
         }
 
-        public void AddForce(Vector2 force) { AddForce(force, ForceMode2D.Force); }
-        public void AddForce(Vector2 force, ForceMode2D mode)
+        public void AddForce(Vector2 force)
         {
-            if (isKinematic) return;
-            velocity += force / mass * (mode == ForceMode2D.Force ? Time.fixedDeltaTime : 1f);
+            if (!isKinematic) velocity += force / mass * Time.fixedDeltaTime;
         }
 
         // One fixed step: gravity, then the move. A kinematic body moves only by its scripts.
@@ -160,7 +155,6 @@ namespace UnityEngine
 
     public class PointEffector2D : Behaviour
     {
-        public float forceMagnitude;
     }
 
     public static class Physics2D
@@ -197,9 +191,7 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public bool orthographic = true;
         public float orthographicSize = 5f;
-        public Color backgroundColor = Color.black;
 
         public static Camera main
         {
@@ -267,7 +259,6 @@ namespace UnityEngine
     {
         public string text = "";
         public Color color = Color.white;
-        public int fontSize;
     }
 
     public class ParticleSystem : Component
@@ -312,7 +303,6 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip shot, float volumeScale) { }
         public void Stop() { playing = false; time = 0f; }
         public void Pause() { playing = false; }
-        public void UnPause() { playing = clip != null; }
 
         internal override void Enabled(bool on)
         {
@@ -339,7 +329,6 @@ namespace UnityEngine
 
     public class AudioLowPassFilter : Behaviour
     {
-        public float cutoffFrequency = 5000f;
     }
 
     // ---------------------------------------------------------------- animation

@@ -142,11 +142,10 @@ namespace UnityEngine
         /// <summary>Puts a finger (and the mouse) down at a screen point, or moves it there.</summary>
         public static void Press(Vector2 screen)
         {
-            bool began = !button;
             button = true;
             mouse = screen;
             touches.Clear();
-            touches.Add(new Touch { position = screen, phase = began ? TouchPhase.Began : TouchPhase.Stationary });
+            touches.Add(new Touch { position = screen });
         }
 
         /// <summary>Lifts the finger; the next frame sees the release.</summary>
@@ -182,7 +181,6 @@ namespace UnityEngine
                     ForBehaviours("FixedUpdate");
                     foreach (Rigidbody2D rb in Object.FindObjectsOfType<Rigidbody2D>()) rb.Step(Time.fixedDeltaTime);
                     Contacts();
-                    Resume(typeof(WaitForFixedUpdate));
                 }
                 finally { inFixed = false; }
             }
@@ -202,17 +200,10 @@ namespace UnityEngine
 
             foreach (KeyValuePair<Object, float> d in doomed.ToArray())
                 if (d.Value <= time) { doomed.Remove(d); DestroyNow(d.Key); }
-            Resume(typeof(WaitForEndOfFrame));
 
             keysBefore.Clear();
             keysBefore.UnionWith(keys);
             buttonBefore = button;
-            for (int i = 0; i < touches.Count; i++)
-            {
-                Touch t = touches[i];
-                t.phase = TouchPhase.Stationary;
-                touches[i] = t;
-            }
             if (pendingScene != null) LoadScene(pendingScene);
         }
 
@@ -553,16 +544,6 @@ namespace UnityEngine
             return co;
         }
 
-        internal static IEnumerator InvokeLater(MonoBehaviour owner, string method, float delay, float repeat)
-        {
-            yield return new WaitForSeconds(delay);
-            do
-            {
-                Call(owner, method, null, false);
-                if (repeat >= 0) yield return new WaitForSeconds(repeat);
-            } while (repeat >= 0);
-        }
-
         internal static void StopCoroutines(MonoBehaviour owner, string method, IEnumerator routine)
         {
             foreach (Coroutine co in coroutines.ToArray())
@@ -609,9 +590,8 @@ namespace UnityEngine
                 else if (w is WaitForSeconds) ready = time >= co.until;
                 else if (w is WaitForSecondsRealtime) ready = unscaledTime >= co.until;
                 else if (w is Coroutine) ready = ((Coroutine)w).done;
-                else if (w is CustomYieldInstruction) ready = !((CustomYieldInstruction)w).keepWaiting;
-                else ready = !(w is WaitForFixedUpdate) && !(w is WaitForEndOfFrame);
-                if (!ready || (co.step == step && kind != typeof(WaitForEndOfFrame))) continue;
+                else ready = true;
+                if (!ready || co.step == step) continue;
                 Advance(co);
                 if (co.done) coroutines.Remove(co);
             }

@@ -8,7 +8,6 @@ using System.Reflection;
 namespace UnityEngine
 {
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-    public enum HideFlags { None, DontSave }
 
     public class Object
     {
@@ -18,7 +17,6 @@ namespace UnityEngine
         readonly int id = ++nextId;
 
         public virtual string name { get { return objectName; } set { objectName = value; } }
-        public HideFlags hideFlags { get; set; }
         public int GetInstanceID() { return id; }
 
         // Unity's null rule: a destroyed object, or a component never put on an object, is null.
@@ -85,7 +83,6 @@ namespace UnityEngine
 
         public string tag = "Untagged";
         public int layer;
-        public bool isStatic;
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name, params Type[] components)
@@ -178,7 +175,6 @@ namespace UnityEngine
                 if (go.name == name && go.activeInHierarchy) return go;
             return null;
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
         public static GameObject FindGameObjectWithTag(string tag)
         {
             GameObject[] all = FindGameObjectsWithTag(tag);
@@ -241,13 +237,10 @@ namespace UnityEngine
                 if (awoken && go != null && go.activeInHierarchy) Engine.EnableChanged(this, value);
             }
         }
-        public bool isActiveAndEnabled { get { return on && go != null && go.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
     {
-        public static void print(object message) { Debug.Log(message); }
-
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
         public Coroutine StartCoroutine(string method) { return StartCoroutine(method, null); }
         public Coroutine StartCoroutine(string method, object value)
@@ -262,9 +255,6 @@ namespace UnityEngine
         public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
         public void StopAllCoroutines() { Engine.StopCoroutines(this, null, null); }
 
-        public void Invoke(string method, float time) { StartCoroutine(Engine.InvokeLater(this, method, time, -1f)); }
-        public void InvokeRepeating(string method, float time, float repeatRate) { StartCoroutine(Engine.InvokeLater(this, method, time, repeatRate)); }
-        public void CancelInvoke() { Engine.StopCoroutines(this, "<invoke>", null); }
     }
 
     public class YieldInstruction { }
@@ -290,6 +280,4 @@ namespace UnityEngine
         internal float seconds;
         public WaitForSecondsRealtime(float seconds) { this.seconds = seconds; }
     }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
 }

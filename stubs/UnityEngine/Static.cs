@@ -6,16 +6,13 @@ using System.Globalization;
 
 namespace UnityEngine
 {
-    public enum KeyCode { None, Space, Escape, LeftArrow, RightArrow, U }
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum KeyCode { Space, Escape, LeftArrow, RightArrow, U }
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
     public enum SystemLanguage { English, German, French, Spanish, Italian, Portuguese, Russian, Japanese, Chinese, Korean, Turkish, Unknown }
 
     public struct Touch
     {
         public Vector2 position;
-        public TouchPhase phase;
-        public int fingerId;
     }
 
     public static class Time
@@ -27,7 +24,6 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get { return Engine.unscaledDelta; } }
         public static float time { get { return Engine.inFixed ? Engine.fixedTime : Engine.time; } }
         public static float unscaledTime { get { return Engine.unscaledTime; } }
-        public static float realtimeSinceStartup { get { return Engine.unscaledTime; } }
         public static int frameCount { get { return Engine.frameCount; } }
     }
 
@@ -64,15 +60,11 @@ namespace UnityEngine
 
     public class AsyncOperation : YieldInstruction
     {
-        public bool isDone { get { return true; } }
-        public float progress { get { return 1f; } }
-        public bool allowSceneActivation = true;
     }
 
     public static class Application
     {
         public static string loadedLevelName = "";
-        public static int loadedLevel { get { return Engine.SceneIndex(loadedLevelName); } }
         public static int targetFrameRate = -1;
         public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static SystemLanguage systemLanguage = SystemLanguage.English;
@@ -109,9 +101,7 @@ namespace UnityEngine
         public static float GetFloat(string key, float defaultValue) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
-        public static void DeleteKey(string key) { values.Remove(key); }
         public static void DeleteAll() { values.Clear(); }
-        public static void Save() { Engine.SavePrefs(); }
     }
 
     public static class Resources
@@ -130,7 +120,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(Convert.ToString(message, CultureInfo.InvariantCulture)); }
-        public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
         public static void LogError(object message) { Console.WriteLine("Error: " + message); }
         public static void LogException(Exception e) { Console.WriteLine("Exception: " + e); }
     }
@@ -138,11 +127,6 @@ namespace UnityEngine
     public static class Gizmos
     {
         public static void DrawWireCube(Vector3 center, Vector3 size) { }
-    }
-
-    public abstract class CustomYieldInstruction
-    {
-        public abstract bool keepWaiting { get; }
     }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
