@@ -190,7 +190,7 @@ namespace UnityEngine
             step++;
             ForBehaviours("Update");
             if (AfterUpdate != null) AfterUpdate();
-            Resume(null);
+            Resume();
             foreach (GameObject go in objects.ToArray())
                 if (go.activeInHierarchy)
                     foreach (Component c in go.comps.ToArray())
@@ -578,19 +578,18 @@ namespace UnityEngine
             co.done = true;
         }
 
-        // Resumes the coroutines whose wait is over: kind null is the frame's turn after Update.
-        static void Resume(Type kind)
+        // Resumes, after the frame's Update, the coroutines whose wait is over (never in the frame
+        // they yielded).
+        static void Resume()
         {
             foreach (Coroutine co in coroutines.ToArray())
             {
                 if (co.done || !co.owner.Alive) { coroutines.Remove(co); continue; }
                 object w = co.wait;
-                bool ready;
-                if (kind != null) ready = w != null && w.GetType() == kind;
-                else if (w is WaitForSeconds) ready = time >= co.until;
+                bool ready = true;
+                if (w is WaitForSeconds) ready = time >= co.until;
                 else if (w is WaitForSecondsRealtime) ready = unscaledTime >= co.until;
                 else if (w is Coroutine) ready = ((Coroutine)w).done;
-                else ready = true;
                 if (!ready || co.step == step) continue;
                 Advance(co);
                 if (co.done) coroutines.Remove(co);
