@@ -327,8 +327,8 @@ public static partial class Scenes
 		button.sprite = new SVGAsset("next_icon");
 		button.svgRend = Svg("Icon", next.transform);
 		button.circAuraRend = Svg("CircleAura", next.transform);
-		GameObject gal = Make("GalleryButton", root.transform, 6f, 3f);
-		button.GalCol = gal.AddComponent<BoxCollider2D>();
+		GameObject gal = Button("G_CALL", root.transform, 6f, 3f, "GALLERY");
+		button.GalCol = gal.GetComponent<BoxCollider2D>();
 		button.svgRend_gal = gal.AddComponent<SVGRenderer>();
 
 		// The rate prompt; LevelEnd shows it unless it was answered for good.
