@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 using DG.Tweening;
@@ -112,16 +113,24 @@ public static class Host
 		UnityEngine.UI.Text ut = go.GetComponent<UnityEngine.UI.Text>();
 		if (ut != null && ut.text != "")
 			sb.Append(" \"").Append(ut.text).Append('"');
+		List<string> marks = new List<string>();
 		foreach (Component c in go.GetComponents<Component>())
 		{
 			AudioSource a = c as AudioSource;
-			if (a != null && (a.isPlaying || a.mute))
-				sb.Append(a.isPlaying ? " (plays " + a.clip.name + " at " + a.volume.ToString("0.##", CultureInfo.InvariantCulture) + ")" : "").Append(a.mute ? " (muted)" : "");
+			string mark = null;
+			if (a != null && a.isPlaying)
+				mark = "plays " + a.clip.name + " at " + a.volume.ToString("0.##", CultureInfo.InvariantCulture);
+			if (a != null && a.mute)
+				mark = (mark == null ? "" : mark + ", ") + "muted";
 			else if (c is Behaviour && !((Behaviour)c).enabled)
-				sb.Append(" (" + c.GetType().Name + " off)");
+				mark = c.GetType().Name + " off";
 			else if (c is Renderer && !((Renderer)c).enabled)
-				sb.Append(" (hidden)");
+				mark = "hidden";
+			if (mark != null && !marks.Contains(mark))
+				marks.Add(mark);
 		}
+		foreach (string mark in marks)
+			sb.Append(" (").Append(mark).Append(')');
 		sb.Append('\n');
 		foreach (Transform child in go.transform)
 			if (child.gameObject.activeSelf)
