@@ -34,6 +34,7 @@ public class MenuManager : MonoBehaviour
 	{
 		LanguageManager.language = PlayerPrefs.GetInt("lng");
 		graphics = PlayerPrefs.GetInt("graph");
+		buttonSound.mute = soundMuted;
 
 		SetLabels();
 		scroller._Start();
@@ -145,7 +146,7 @@ public class MenuManager : MonoBehaviour
 
 	void StartLevel(int lvl)
 	{
-		clickAble = false;
+		clickAble = lvl > LevelLoader.levels;	//Past the last level nothing loads
 		LevelLoader.Instance.LoadLevel(lvl);
 	}
 
@@ -166,12 +167,21 @@ public class MenuManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The new difficulty is kept, and the menu opens again to show that difficulty's progress.
+	/// The new difficulty is kept, Play continues at its first level not won, and the menu opens
+	/// again to show that difficulty's progress.
 	/// </summary>
 	void ChangeDiff()
 	{
 		LevelLoader.diff = askedDiff;
 		PlayerPrefs.SetString("diff", askedDiff);
+		for (int i = 1; i < LevelLoader.levels + 2; i++)
+		{
+			if (PlayerPrefs.GetInt(askedDiff + "level" + i + "_won") != 1)
+			{
+				PlayerPrefs.SetInt("llvl", i);
+				break;
+			}
+		}
 		Application.LoadLevel("menu");
 	}
 }

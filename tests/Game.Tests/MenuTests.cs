@@ -89,11 +89,23 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void PlayContinuesAtTheHighestOpenLevel()
+	public void PlayAfterADifficultyChangeOpensItsFirstLevelNotWon()
 	{
-		Fresh.Open("menu", "lng=1", "diff=\"e\"", "llvl=4");
+		Fresh.Open("menu", "lng=1", "diff=\"\"", "llvl=9", "level1_won=1", "elevel1_won=1", "elevel2_won=1");
+		Host.Tap("DiffLeft");
+		Host.Tap("Yes");
+		Host.Wait(0.1f);
 		Host.Tap("Play");
-		Assert.Equal("elevel4", Application.loadedLevelName);
+		Assert.Equal("elevel3", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void PlayWithEveryLevelWonLeavesTheMenuAnswering()
+	{
+		Fresh.Open("menu", "lng=1", "diff=\"e\"", "llvl=56");
+		Host.Tap("Play");
+		Host.Tap("LanguageRight");
+		Assert.Equal(2, PlayerPrefs.GetInt("lng"));
 	}
 
 	[Fact]
