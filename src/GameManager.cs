@@ -572,7 +572,7 @@ public class GameManager : MonoBehaviour
         if (adTime)
         {
             adTime = false;
-            playerObject.GetComponentInChildren<Player_Script>().Liquidate();
+            playerObject.GetComponentInChildren<Player_Script>(true).Liquidate();
             LevelLoader.Instance.LoadNextLevel();
         }
         

@@ -26,8 +26,8 @@ public class Level24Vise_Addon : MonoBehaviour {
 	}
 
 	void firstMove() {
-		iTween.MoveTo(child1, iTween.Hash("x", 9, "islocal", true, "time", 1, "delay", 0));
-		iTween.MoveTo(child2, iTween.Hash("x", 9, "islocal", true, "time", 1, "delay", 0));
+		iTween.MoveTo(child1, iTween.Hash("x", 9, "local", true, "time", 1, "delay", 0));
+		iTween.MoveTo(child2, iTween.Hash("x", 9, "local", true, "time", 1, "delay", 0));
 	}
 	
 	void OnTriggerEnter2D (Collider2D col) {

@@ -47,7 +47,7 @@ public class Level6_UFO : MonoBehaviour
         // iTween calls "connect" by name through SendMessage, so renaming that method breaks the
         // chain.
         h2.Add("oncomplete", "connect");
-        h2.Add("islocal", true);
+        h2.Add("local", true);
         h3.Add("time", time3);
         h3.Add("delay", delay3);
         h3.Add("easetype", es3);

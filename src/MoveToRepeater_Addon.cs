@@ -31,7 +31,6 @@ public class MoveToRepeater_Addon : MonoBehaviour {
             h1.Add("easetype", es);
             h1.Add("delay", delay);
             h1.Add("oncomplete", "moveBack");
-            h1.Add("oncompletetarget", gameObject);
             // Removes any running tween first so the new MoveTo is not overlaid on it.
             Destroy(child.GetComponent<iTween>());
             iTween.MoveTo(child.gameObject, h1);

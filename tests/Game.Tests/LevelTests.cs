@@ -179,18 +179,21 @@ public class LevelTests
 	{
 		foreach (string diff in new[] { "e", "", "h" })
 		{
-			Fresh.Open("menu", "lng=1", "diff=\"" + diff + "\"");
-			LevelLoader.Instance.LoadLevel(55);
+			Fresh.Open("menu", "lng=1", "diff=\"" + diff + "\"", diff + "level54_won=1");
+			Host.Tap("Ways");
+			Host.Wait(1f);
+			Host.Tap("Level55");
 			Host.Wait(0.1f);
 			Host.Hold(true, 1.5f);
 			for (int i = 0; i < 60 && GameObject.Find("LevelEnd(Clone)") == null; i++)
 				Host.Wait(1f);
-			Assert.NotNull(GameObject.Find("LevelEnd(Clone)"));
+			Host.Wait(1f);
+			Host.Tap("NextLvl0");
+			Host.Wait(1.1f);
+			Host.Tap("NextLvl");
+			Assert.True(Fresh.WaitFor("menu", 2f));
+			Assert.Equal(1, PlayerPrefs.GetInt(diff + "level55_won"));
 		}
-
-		LevelLoader.Instance.LoadNextLevel();
-		Assert.True(Fresh.WaitFor("menu", 0.5f));
-		Assert.Equal(1, PlayerPrefs.GetInt("hlevel55_won"));
 	}
 
 	[Fact]

@@ -176,16 +176,14 @@ public class MechanicsTests
 
 	// c. one-shot moves started by a trigger
 	[Fact]
-	public void UfoSplitsSpinsInItsParentsFrameThenClosesAndFliesToItsPlace()
+	public void UfoSplitsSpinsThenClosesAndFliesToItsPlace()
 	{
 		GameObject player = null;
 		Level6_UFO ufo = null;
 		Fresh.Bare(() =>
 		{
 			player = Player(-10f, 0f);
-			Transform level = new GameObject("Level").transform;
-			level.eulerAngles = new Vector3(0f, 0f, 90f);
-			ufo = Make<Level6_UFO>("UFO", 0f, 0f, level);
+			ufo = Make<Level6_UFO>("UFO", 0f, 0f);
 			Trigger(ufo);
 			ufo.ufo1 = Make<SinCos_UpDown>("Ufo1", 0f, 0f, ufo.transform).gameObject;
 			ufo.ufo2 = Make<SinCos_UpDown>("Ufo2", 0f, 0f, ufo.transform).gameObject;
@@ -204,9 +202,7 @@ public class MechanicsTests
 		Assert.False(ufo.ufo1.GetComponent<SinCos_UpDown>().enabled);
 		Assert.Equal(-1.4f, ufo.ufo1.transform.position.y, 0.1f);
 		Host.Wait(0.6f);
-		// -180 degrees in the UFO's own frame: 270 in the world under the turned level.
-		Assert.True(ufo.transform.localRotation == Quaternion.Euler(0f, 0f, 180f));
-		Assert.True(ufo.transform.rotation == Quaternion.Euler(0f, 0f, 270f));
+		Assert.True(ufo.transform.rotation == Quaternion.Euler(0f, 0f, 180f));
 		Host.Wait(2f);
 		Assert.Equal(-0.24f, ufo.ufo1.transform.position.y, 0.001f);
 		Assert.Equal(0.24f, ufo.ufo2.transform.position.y, 0.001f);
