@@ -87,16 +87,6 @@ public static partial class Scenes
 		GameObject pause = Button("Pause", null, 8.3f, 4.6f, "II", 0.8f);
 		pause.transform.localPosition = new Vector3(8.3f, 4.6f, -1f);
 
-		// One obstacle, going down across the path just as a player who runs at once gets there,
-		// and up again; reset on each death.
-		GameObject obstacle = Make("Obstacle", null, 0f, 3.6f);
-		obstacle.tag = "Phase1";
-		obstacle.AddComponent<BoxCollider2D>().size = new Vector2(0.6f, 0.6f);
-		Svg("ObstacleSprite", obstacle.transform);
-		MoveToRepeater updown = obstacle.AddComponent<MoveToRepeater>();
-		updown.to = new Vector3(0f, -2.4f, 0f);
-		updown.time1 = updown.time2 = 3f;
-
 		CheckPointObject(number);
 		Backgrounds();
 		if (number == LevelLoader.levels)
@@ -104,7 +94,18 @@ public static partial class Scenes
 			if (diff == "e") EasyEnding();
 			else if (diff == "") NormalEnding();
 			else HardEnding(player);
+			return;
 		}
+
+		// One obstacle, going down across the path just as a player who runs at once gets there,
+		// and up again; reset on each death. Level 55 holds its ending instead.
+		GameObject obstacle = Make("Obstacle", null, 0f, 3.6f);
+		obstacle.tag = "Phase1";
+		obstacle.AddComponent<BoxCollider2D>().size = new Vector2(0.6f, 0.6f);
+		Svg("ObstacleSprite", obstacle.transform);
+		MoveToRepeater updown = obstacle.AddComponent<MoveToRepeater>();
+		updown.to = new Vector3(0f, -2.4f, 0f);
+		updown.time1 = updown.time2 = 3f;
 	}
 
 	/// <summary>

@@ -181,8 +181,8 @@ namespace UnityEngine
 
         internal override void Tick(float unscaled)
         {
-            if (isKinematic || !useGravity) return;
-            velocity += new Vector3(0, Physics2D.gravity.y, 0) * Time.deltaTime;
+            if (isKinematic) return;
+            if (useGravity) velocity += new Vector3(0, Physics2D.gravity.y, 0) * Time.deltaTime;
             transform.position += velocity * Time.deltaTime;
         }
     }
@@ -279,7 +279,8 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1f;
+        float level = 1f;
+        public float volume { get { return level; } set { level = Mathf.Clamp01(value); } }
         public float pitch = 1f;
         public bool mute;
         public bool loop;

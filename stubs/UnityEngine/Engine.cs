@@ -94,8 +94,11 @@ namespace UnityEngine
             Action build;
             if (!scenes.TryGetValue(name, out build)) { Debug.LogError("Scene '" + name + "' couldn't be loaded"); return; }
             pendingScene = null;
-            foreach (GameObject go in objects.ToArray())
-                if (go.transform.parent == null && !go.keep) DestroyNow(go);
+            GameObject[] old = objects.FindAll(go => !go.transform.root.gameObject.keep).ToArray();
+            foreach (GameObject go in old)
+                if (go.transform.parent == null) DestroyNow(go);
+            // Then any child that its parent's OnDisable unparented.
+            foreach (GameObject go in old) DestroyNow(go);
             // The first scene, as Unity opens it, hears no OnLevelWasLoaded.
             bool first = Application.loadedLevelName == "";
             Application.loadedLevelName = name;

@@ -121,6 +121,7 @@ public class iTween : MonoBehaviour
                 distance = change.magnitude;
                 break;
             case "MoveBy":
+            case "MoveAdd": // both in the object's own axes
                 change = (local ? transform.localRotation : transform.rotation) * Target(Vector3.zero, "amount");
                 distance = change.magnitude;
                 break;
@@ -136,7 +137,7 @@ public class iTween : MonoBehaviour
                 for (int i = 0; i < System.Math.Max(fromV.Length, toV.Length); i++) sum += (At(toV, i) - At(fromV, i)) * (At(toV, i) - At(fromV, i));
                 distance = Mathf.Sqrt(sum);
                 break;
-            default: // MoveAdd, RotateAdd, ScaleAdd, ShakePosition
+            default: // RotateAdd, ScaleAdd, ShakePosition
                 change = Target(Vector3.zero, "amount");
                 distance = change.magnitude;
                 break;
