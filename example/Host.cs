@@ -21,7 +21,6 @@ public static class Host
 	{
 		Engine.Reset();
 		DOTween.KillAll();
-		Time.timeScale = 1f;
 		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		Screen.width = 1280;
 		Screen.height = 720;

@@ -31,7 +31,7 @@ public static partial class Scenes
 
 	// ------------------------------------------------------------------ helpers
 
-	static GameObject Make(string name, Transform parent = null, float x = 0f, float y = 0f)
+	public static GameObject Make(string name, Transform parent = null, float x = 0f, float y = 0f)
 	{
 		GameObject go = new GameObject(name);
 		if (parent != null)
@@ -40,7 +40,7 @@ public static partial class Scenes
 		return go;
 	}
 
-	static T Make<T>(string name, Transform parent = null, float x = 0f, float y = 0f) where T : Component
+	public static T Make<T>(string name, Transform parent = null, float x = 0f, float y = 0f) where T : Component
 	{
 		return Make(name, parent, x, y).AddComponent<T>();
 	}
@@ -76,7 +76,7 @@ public static partial class Scenes
 		return new AudioClip(name, length);
 	}
 
-	static AudioSource Sound(GameObject go, string clip, float length)
+	public static AudioSource Sound(GameObject go, string clip, float length)
 	{
 		AudioSource s = go.AddComponent<AudioSource>();
 		s.playOnAwake = false;

@@ -8,11 +8,6 @@ public class PlayerSingleton : MonoBehaviour
 {
 	private static PlayerSingleton instance = null;
 
-	public static PlayerSingleton Instance
-	{
-		get { return instance; }
-	}
-
 	void Awake()
 	{
 		if (instance != null && instance != this)

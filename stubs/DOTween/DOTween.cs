@@ -1,4 +1,5 @@
-// Stand-in for the DOTween library: the DOTween entry points (To, Shake, Kill) and the list of running tweens, stepped on the engine's frame loop.
+// Stand-in for the DOTween library: the DOTween entry points (To, Shake, Kill) and the list of
+// running tweens, stepped on the engine's frame loop.
 using System;
 using System.Collections.Generic;
 using DG.Tweening.Core;
@@ -30,29 +31,24 @@ namespace DG.Tweening
             }
         }
 
-        public static TweenerCore<float> To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration)
+        public static ValueTween<float> To(Getter<float> getter, Setter<float> setter, float endValue, float duration)
         {
             return Float(null, false, getter, setter, endValue, duration);
         }
 
-        public static TweenerCore<Vector3> To(DOGetter<Vector3> getter, DOSetter<Vector3> setter, Vector3 endValue, float duration)
-        {
-            return Vector(null, false, getter, setter, endValue, duration);
-        }
-
-        public static TweenerCore<Color> To(DOGetter<Color> getter, DOSetter<Color> setter, Color endValue, float duration)
+        public static ValueTween<Color> To(Getter<Color> getter, Setter<Color> setter, Color endValue, float duration)
         {
             return Colour(null, false, getter, setter, endValue, duration);
         }
 
         /// <summary>Shakes a Vector3 around its start value (read when the tween starts) and brings it back there.</summary>
-        public static TweenerCore<Vector3> Shake(DOGetter<Vector3> getter, DOSetter<Vector3> setter, float duration, float strength = 3f,
+        public static ValueTween<Vector3> Shake(Getter<Vector3> getter, Setter<Vector3> setter, float duration, float strength = 3f,
             int vibrato = 10, float randomness = 90f, bool ignoreZAxis = true, bool fadeOut = true)
         {
             return Shaker(null, false, getter, setter, duration, new Vector3(strength, strength, strength), vibrato, randomness, ignoreZAxis, fadeOut);
         }
 
-        public static TweenerCore<Vector3> Shake(DOGetter<Vector3> getter, DOSetter<Vector3> setter, float duration, Vector3 strength,
+        public static ValueTween<Vector3> Shake(Getter<Vector3> getter, Setter<Vector3> setter, float duration, Vector3 strength,
             int vibrato = 10, float randomness = 90f, bool fadeOut = true)
         {
             return Shaker(null, false, getter, setter, duration, strength, vibrato, randomness, false, fadeOut);
@@ -88,22 +84,22 @@ namespace DG.Tweening
 
         // ---------------------------------------------------------------- tweens of each value type
 
-        internal static TweenerCore<float> Float(object target, bool bound, DOGetter<float> getter, DOSetter<float> setter, float end, float duration)
+        internal static ValueTween<float> Float(object target, bool bound, Getter<float> getter, Setter<float> setter, float end, float duration)
         {
-            return new TweenerCore<float>(target, bound, getter, setter, end, duration,
+            return new ValueTween<float>(target, bound, getter, setter, end, duration,
                 (t, e) => t.startValue + (t.endValue - t.startValue) * e, (a, b) => a + b, (a, b) => a - b);
         }
 
-        internal static TweenerCore<Vector3> Vector(object target, bool bound, DOGetter<Vector3> getter, DOSetter<Vector3> setter, Vector3 end, float duration)
+        internal static ValueTween<Vector3> Vector(object target, bool bound, Getter<Vector3> getter, Setter<Vector3> setter, Vector3 end, float duration)
         {
-            return new TweenerCore<Vector3>(target, bound, getter, setter, end, duration,
+            return new ValueTween<Vector3>(target, bound, getter, setter, end, duration,
                 (t, e) => Vector3.LerpUnclamped(t.startValue, t.endValue, e), (a, b) => a + b, (a, b) => a - b);
         }
 
         // With alphaOnly, r, g and b stay as the value has them at each step.
-        internal static TweenerCore<Color> Colour(object target, bool bound, DOGetter<Color> getter, DOSetter<Color> setter, Color end, float duration)
+        internal static ValueTween<Color> Colour(object target, bool bound, Getter<Color> getter, Setter<Color> setter, Color end, float duration)
         {
-            return new TweenerCore<Color>(target, bound, getter, setter, end, duration, (t, e) =>
+            return new ValueTween<Color>(target, bound, getter, setter, end, duration, (t, e) =>
             {
                 Color s = t.startValue, d = t.endValue;
                 float a = s.a + (d.a - s.a) * e;
@@ -114,11 +110,11 @@ namespace DG.Tweening
 
         // A random zigzag around the start: vibrato points a second, each on the far side of the last
         // (within randomness degrees), shrinking with fadeOut, then back to the start.
-        internal static TweenerCore<Vector3> Shaker(object target, bool bound, DOGetter<Vector3> getter, DOSetter<Vector3> setter, float duration,
+        internal static ValueTween<Vector3> Shaker(object target, bool bound, Getter<Vector3> getter, Setter<Vector3> setter, float duration,
             Vector3 strength, int vibrato, float randomness, bool ignoreZ, bool fadeOut)
         {
             Vector3[] path = new Vector3[0];
-            TweenerCore<Vector3> tw = new TweenerCore<Vector3>(target, bound, getter, setter, Vector3.zero, duration,
+            ValueTween<Vector3> tw = new ValueTween<Vector3>(target, bound, getter, setter, Vector3.zero, duration,
                 (t, e) => t.startValue + Along(path, e), (a, b) => a, (a, b) => Vector3.zero);
             tw.ease = Ease.Linear;
             tw.begun = () =>
@@ -150,12 +146,12 @@ namespace DG.Tweening
 
         // A spring around the start: half waves a second from vibrato, each smaller, the backward ones
         // scaled by elasticity, ending at the start.
-        internal static TweenerCore<Vector3> Puncher(object target, bool bound, DOGetter<Vector3> getter, DOSetter<Vector3> setter, Vector3 punch,
+        internal static ValueTween<Vector3> Puncher(object target, bool bound, Getter<Vector3> getter, Setter<Vector3> setter, Vector3 punch,
             float duration, int vibrato, float elasticity)
         {
             int n = Math.Max(1, (int)Math.Round(vibrato * duration));
             float back = Mathf.Clamp01(elasticity);
-            TweenerCore<Vector3> tw = new TweenerCore<Vector3>(target, bound, getter, setter, Vector3.zero, duration, (t, e) =>
+            ValueTween<Vector3> tw = new ValueTween<Vector3>(target, bound, getter, setter, Vector3.zero, duration, (t, e) =>
             {
                 e = Mathf.Clamp01(e);
                 int k = Math.Min((int)(e * n), n - 1);

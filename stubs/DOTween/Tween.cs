@@ -1,4 +1,5 @@
-// Stand-in for the DOTween library: the tween types (Tween, Tweener, TweenerCore<T>), the enums and the easing curves.
+// Stand-in for the DOTween library: the tween types (Tween, Tweener, ValueTween<T>), the enums and
+// the easing curves.
 using System;
 using DG.Tweening.Core;
 using UnityEngine;
@@ -7,13 +8,7 @@ namespace DG.Tweening
 {
     public delegate void TweenCallback();
 
-    public enum Ease
-    {
-        Unset, Linear, InSine, OutSine, InOutSine, InQuad, OutQuad, InOutQuad, InCubic, OutCubic, InOutCubic,
-        InQuart, OutQuart, InOutQuart, InQuint, OutQuint, InOutQuint, InExpo, OutExpo, InOutExpo,
-        InCirc, OutCirc, InOutCirc, InElastic, OutElastic, InOutElastic, InBack, OutBack, InOutBack,
-        InBounce, OutBounce, InOutBounce
-    }
+    public enum Ease { Unset, Linear, OutQuad, InQuart, InExpo, OutExpo, InOutExpo, OutBack }
 
     public enum LoopType { Restart, Yoyo, Incremental }
 
@@ -157,98 +152,46 @@ namespace DG.Tweening
     // Penner's easing curves over t in [0, 1].
     internal static class Easing
     {
-        const float Back = 1.70158f, Pi = (float)Math.PI;
+        const float Back = 1.70158f;
 
         internal static float Evaluate(Ease e, float t)
         {
             switch (e)
             {
                 case Ease.Linear: return t;
-                case Ease.InSine: return 1f - (float)Math.Cos(t * Pi / 2);
-                case Ease.OutSine: return (float)Math.Sin(t * Pi / 2);
-                case Ease.InOutSine: return -((float)Math.Cos(Pi * t) - 1f) / 2;
-                case Ease.InQuad: return In(t, 2);
-                case Ease.OutQuad: return Out(t, 2);
-                case Ease.InOutQuad: return InOut(t, 2);
-                case Ease.InCubic: return In(t, 3);
-                case Ease.OutCubic: return Out(t, 3);
-                case Ease.InOutCubic: return InOut(t, 3);
-                case Ease.InQuart: return In(t, 4);
-                case Ease.OutQuart: return Out(t, 4);
-                case Ease.InOutQuart: return InOut(t, 4);
-                case Ease.InQuint: return In(t, 5);
-                case Ease.OutQuint: return Out(t, 5);
-                case Ease.InOutQuint: return InOut(t, 5);
+                case Ease.InQuart: return Pow(t, 4);
                 case Ease.InExpo: return t <= 0 ? 0 : Pow(2, 10 * t - 10);
                 case Ease.OutExpo: return t >= 1 ? 1 : 1 - Pow(2, -10 * t);
                 case Ease.InOutExpo:
                     if (t <= 0 || t >= 1) return t <= 0 ? 0 : 1;
                     return t < 0.5f ? Pow(2, 20 * t - 10) / 2 : (2 - Pow(2, -20 * t + 10)) / 2;
-                case Ease.InCirc: return 1 - Sqrt(1 - t * t);
-                case Ease.OutCirc: return Sqrt(1 - (t - 1) * (t - 1));
-                case Ease.InOutCirc:
-                    return t < 0.5f ? (1 - Sqrt(1 - 4 * t * t)) / 2 : (Sqrt(1 - (2 - 2 * t) * (2 - 2 * t)) + 1) / 2;
-                case Ease.InElastic:
-                    if (t <= 0 || t >= 1) return t <= 0 ? 0 : 1;
-                    return -Pow(2, 10 * t - 10) * Sin((10 * t - 10.75f) * 2 * Pi / 3);
-                case Ease.OutElastic:
-                    if (t <= 0 || t >= 1) return t <= 0 ? 0 : 1;
-                    return Pow(2, -10 * t) * Sin((10 * t - 0.75f) * 2 * Pi / 3) + 1;
-                case Ease.InOutElastic:
-                    if (t <= 0 || t >= 1) return t <= 0 ? 0 : 1;
-                    float s = Sin((20 * t - 11.125f) * 2 * Pi / 4.5f);
-                    return t < 0.5f ? -Pow(2, 20 * t - 10) * s / 2 : Pow(2, -20 * t + 10) * s / 2 + 1;
-                case Ease.InBack: return (Back + 1) * t * t * t - Back * t * t;
                 case Ease.OutBack: { float u = t - 1; return 1 + (Back + 1) * u * u * u + Back * u * u; }
-                case Ease.InOutBack:
-                {
-                    float c = Back * 1.525f, u = 2 * t;
-                    return t < 0.5f ? u * u * ((c + 1) * u - c) / 2 : ((u - 2) * (u - 2) * ((c + 1) * (u - 2) + c) + 2) / 2;
-                }
-                case Ease.InBounce: return 1 - Bounce(1 - t);
-                case Ease.OutBounce: return Bounce(t);
-                case Ease.InOutBounce: return t < 0.5f ? (1 - Bounce(1 - 2 * t)) / 2 : (1 + Bounce(2 * t - 1)) / 2;
-                default: return Out(t, 2);      // Unset: DOTween's default ease
+                default: return 1 - Pow(1 - t, 2);      // OutQuad, and Unset: DOTween's default ease
             }
         }
 
-        static float In(float t, int n) { return Pow(t, n); }
-        static float Out(float t, int n) { return 1 - Pow(1 - t, n); }
-        static float InOut(float t, int n) { return t < 0.5f ? Pow(2, n - 1) * Pow(t, n) : 1 - Pow(2 - 2 * t, n) / 2; }
         static float Pow(float a, float b) { return (float)Math.Pow(a, b); }
-        static float Sqrt(float a) { return (float)Math.Sqrt(Math.Max(0f, a)); }
-        static float Sin(float a) { return (float)Math.Sin(a); }
-
-        static float Bounce(float t)
-        {
-            const float n = 7.5625f, d = 2.75f;
-            if (t < 1 / d) return n * t * t;
-            if (t < 2 / d) { t -= 1.5f / d; return n * t * t + 0.75f; }
-            if (t < 2.5f / d) { t -= 2.25f / d; return n * t * t + 0.9375f; }
-            t -= 2.625f / d;
-            return n * t * t + 0.984375f;
-        }
     }
 }
 
 namespace DG.Tweening.Core
 {
-    public delegate T DOGetter<out T>();
-    public delegate void DOSetter<in T>(T pNewValue);
+    public delegate T Getter<out T>();
+    public delegate void Setter<in T>(T value);
 
     // A tween of one value of type T between a start (read when it starts) and an end.
-    public class TweenerCore<T> : Tweener
+    public class ValueTween<T> : Tweener
     {
-        internal readonly DOGetter<T> getter;
-        internal readonly DOSetter<T> setter;
+        internal readonly Getter<T> getter;
+        internal readonly Setter<T> setter;
         internal T startValue, endValue;
         internal bool alphaOnly;                            // Color tweens: SetOptions(true)
         internal Action begun;                              // runs once the start value is read
-        readonly Func<TweenerCore<T>, float, T> eval;       // the value at an eased time
+        readonly Func<ValueTween<T>, float, T> eval;       // the value at an eased time
         readonly Func<T, T, T> add, sub;                    // for Incremental loops
 
-        internal TweenerCore(object target, bool bound, DOGetter<T> getter, DOSetter<T> setter, T endValue, float duration,
-            Func<TweenerCore<T>, float, T> eval, Func<T, T, T> add, Func<T, T, T> sub) : base(target, bound, duration)
+        internal ValueTween(object target, bool bound, Getter<T> getter, Setter<T> setter, T endValue, float duration,
+            Func<ValueTween<T>, float, T> eval, Func<T, T, T> add, Func<T, T, T> sub) : base(target, bound, duration)
         {
             this.getter = getter;
             this.setter = setter;

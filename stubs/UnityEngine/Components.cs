@@ -12,9 +12,6 @@ namespace UnityEngine
     {
         public Vector3 center, size;
         public Bounds(Vector3 center, Vector3 size) { this.center = center; this.size = size; }
-        public Vector3 extents { get { return size / 2f; } }
-        public Vector3 min { get { return center - extents; } }
-        public Vector3 max { get { return center + extents; } }
     }
 
     public class Collider2D : Behaviour
@@ -121,7 +118,6 @@ namespace UnityEngine
         public Collision2D(Collider2D other) { collider = other; }
         public Collider2D collider { get; private set; }
         public GameObject gameObject { get { return collider.gameObject; } }
-        public Transform transform { get { return collider.transform; } }
     }
 
     public class Rigidbody2D : Component
@@ -160,14 +156,12 @@ namespace UnityEngine
     public static class Physics2D
     {
         public static Vector2 gravity = new Vector2(0, -9.81f);
-        public static Collider2D OverlapPoint(Vector2 point) { return Engine.ColliderAt(point, ~0); }
         public static Collider2D OverlapPoint(Vector2 point, int layerMask) { return Engine.ColliderAt(point, layerMask); }
     }
 
     // 3D pieces the scripts name; only gravity is stepped.
     public class Collider : Component
     {
-        public bool isTrigger;
     }
 
     public class Rigidbody : Component
@@ -229,7 +223,6 @@ namespace UnityEngine
     {
         public Color color = Color.white;
         public Material(string name) { this.name = name; }
-        public Material(Material source) { name = source.name; color = source.color; }
     }
 
     public class Sprite : Object
@@ -300,10 +293,7 @@ namespace UnityEngine
         public void PlayDelayed(float seconds) { Play(); delay = seconds; }
         // The delay is counted in samples at 44.1 kHz.
         public void Play(ulong samples) { PlayDelayed(samples / 44100f); }
-        public void PlayOneShot(AudioClip shot) { }
-        public void PlayOneShot(AudioClip shot, float volumeScale) { }
         public void Stop() { playing = false; time = 0f; }
-        public void Pause() { playing = false; }
 
         internal override void Enabled(bool on)
         {
@@ -358,8 +348,6 @@ namespace UnityEngine
         public float speed = 1f;
         public float time;
         public bool enabled;
-        public string name { get { return clip.name; } }
-        public float length { get { return clip.length; } }
         public float normalizedTime { get { return clip.length > 0 ? time / clip.length : 0f; } set { time = value * clip.length; } }
     }
 

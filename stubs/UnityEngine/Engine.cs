@@ -36,13 +36,10 @@ namespace UnityEngine
 
         internal static float time, unscaledTime, frameDelta, unscaledDelta, fixedTime;
         internal static bool inFixed;
-        internal static int frameCount;
         static int step;
 
         // Runs after the scripts' Update, each frame, for the tween replacements.
         internal static event Action AfterUpdate;
-
-        internal static IEnumerable<GameObject> Objects() { return objects.ToArray(); }
 
         /// <summary>Every live object of the scene (and the kept ones), in the order they were made.</summary>
         public static GameObject[] All { get { return objects.ToArray(); } }
@@ -82,7 +79,6 @@ namespace UnityEngine
 
         internal static bool HasScene(string name) { return scenes.ContainsKey(name); }
         internal static int SceneIndex(string name) { return sceneOrder.IndexOf(name); }
-        internal static string SceneName(int index) { return index >= 0 && index < sceneOrder.Count ? sceneOrder[index] : null; }
         internal static void RequestScene(string name) { pendingScene = name; }
 
         /// <summary>
@@ -165,7 +161,6 @@ namespace UnityEngine
         /// <summary>Runs one frame of the given real length.</summary>
         public static void Frame(float seconds)
         {
-            frameCount++;
             unscaledDelta = seconds;
             unscaledTime += seconds;
             frameDelta = seconds * Time.timeScale;
@@ -438,7 +433,7 @@ namespace UnityEngine
 
         // ---------------------------------------------------------------- Instantiate
 
-        internal static Object Clone(Object original, Transform parent, bool placed, Vector3 position, Quaternion rotation)
+        internal static Object Clone(Object original)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
             Component comp = original as Component;
@@ -454,16 +449,8 @@ namespace UnityEngine
                 copy.name = src.name + "(Clone)";
                 foreach (KeyValuePair<Object, Object> pair in map)
                     if (pair.Key is Component && !(pair.Key is Transform)) CopyFields(pair.Key, pair.Value, map);
-                Transform t = copy.transform;
-                if (parent != null)
-                {
-                    t.SetParent(parent, false);
-                }
-                else
-                {
-                    t.localPosition = placed ? position : src.transform.position;
-                    t.localRotation = placed ? rotation : src.transform.rotation;
-                }
+                copy.transform.localPosition = src.transform.position;
+                copy.transform.localRotation = src.transform.rotation;
             }
             finally { if (--building == 0) WakeBuilt(); }
             return comp != null ? map[comp] : copy;
@@ -686,7 +673,6 @@ namespace UnityEngine
                 string[] p = line.Split('\t');
                 if (p.Length < 3) continue;
                 if (p[1] == "i") PlayerPrefs.SetInt(p[0], int.Parse(p[2], CultureInfo.InvariantCulture));
-                else if (p[1] == "f") PlayerPrefs.SetFloat(p[0], float.Parse(p[2], CultureInfo.InvariantCulture));
                 else PlayerPrefs.SetString(p[0], p[2]);
             }
         }
@@ -701,7 +687,7 @@ namespace UnityEngine
             List<string> lines = new List<string>();
             foreach (KeyValuePair<string, object> p in PlayerPrefs.values)
             {
-                string type = p.Value is int ? "i" : p.Value is float ? "f" : "s";
+                string type = p.Value is int ? "i" : "s";
                 lines.Add(p.Key + "\t" + type + "\t" + System.Convert.ToString(p.Value, CultureInfo.InvariantCulture));
             }
             return lines.ToArray();

@@ -29,7 +29,6 @@ namespace UnityEngine
             return ReferenceEquals(a, b);
         }
         public static bool operator !=(Object a, Object b) { return !(a == b); }
-        public static implicit operator bool(Object o) { return o != null; }
         public override bool Equals(object o) { return o is Object ? this == (Object)o : o == null && !Alive; }
         public override int GetHashCode() { return id; }
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
@@ -44,11 +43,8 @@ namespace UnityEngine
             if (go != null) go.transform.root.gameObject.keep = true;
         }
 
-        public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original, null, false, default(Vector3), default(Quaternion)); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Engine.Clone(original, parent, false, default(Vector3), default(Quaternion)); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Engine.Clone(original, null, true, position, rotation); }
-        public static Object Instantiate(Object original) { return Engine.Clone(original, null, false, default(Vector3), default(Quaternion)); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Clone(original, null, true, position, rotation); }
+        public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original); }
+        public static Object Instantiate(Object original) { return Engine.Clone(original); }
 
         public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
         public static Object FindObjectOfType(Type type)
@@ -62,7 +58,7 @@ namespace UnityEngine
         public static Object[] FindObjectsOfType(Type type)
         {
             List<Object> found = new List<Object>();
-            foreach (GameObject go in Engine.Objects())
+            foreach (GameObject go in Engine.All)
             {
                 if (!go.activeInHierarchy) continue;
                 if (type.IsInstanceOfType(go)) found.Add(go);
@@ -98,7 +94,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return selfActive; } }
         public bool activeInHierarchy { get { return selfActive && (trans.parent == null || trans.parent.gameObject.activeInHierarchy); } }
-        public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
         public void SetActive(bool value)
         {
@@ -108,8 +103,6 @@ namespace UnityEngine
             Engine.ActivationChanged(this, was);
         }
 
-        public bool CompareTag(string t) { return tag == t; }
-
         public Component AddComponent(Type type)
         {
             Component c = Engine.Attach(this, type);
@@ -118,11 +111,6 @@ namespace UnityEngine
         }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
-        public Component GetComponent(Type type)
-        {
-            foreach (Component c in comps) if (type.IsInstanceOfType(c) && c.Alive) return c;
-            return null;
-        }
         public T GetComponent<T>() { foreach (Component c in comps) if (c is T && c.Alive) return (T)(object)c; return default(T); }
         public T[] GetComponents<T>() { List<T> l = new List<T>(); Collect(l, false, false); return l.ToArray(); }
 
@@ -162,16 +150,13 @@ namespace UnityEngine
 
         public void SendMessage(string method) { Engine.Send(this, method, null, false, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string method, SendMessageOptions options) { Engine.Send(this, method, null, false, options); }
-        public void SendMessage(string method, object value) { Engine.Send(this, method, value, true, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string method, object value, SendMessageOptions options) { Engine.Send(this, method, value, true, options); }
         public void BroadcastMessage(string method) { Engine.Broadcast(this, method, null, false, SendMessageOptions.RequireReceiver); }
         public void BroadcastMessage(string method, SendMessageOptions options) { Engine.Broadcast(this, method, null, false, options); }
-        public void BroadcastMessage(string method, object value) { Engine.Broadcast(this, method, value, true, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string method, object value, SendMessageOptions options) { Engine.Broadcast(this, method, value, true, options); }
 
         public static GameObject Find(string name)
         {
-            foreach (GameObject go in Engine.Objects())
+            foreach (GameObject go in Engine.All)
                 if (go.name == name && go.activeInHierarchy) return go;
             return null;
         }
@@ -183,7 +168,7 @@ namespace UnityEngine
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
             List<GameObject> l = new List<GameObject>();
-            foreach (GameObject go in Engine.Objects())
+            foreach (GameObject go in Engine.All)
                 if (go.tag == tag && go.activeInHierarchy) l.Add(go);
             return l.ToArray();
         }
@@ -198,9 +183,7 @@ namespace UnityEngine
         public Transform transform { get { return ReferenceEquals(go, null) ? null : go.transform; } }
         public override string name { get { return go.name; } set { go.name = value; } }
         public string tag { get { return go.tag; } set { go.tag = value; } }
-        public bool CompareTag(string t) { return go.tag == t; }
 
-        public Component GetComponent(Type type) { return go.GetComponent(type); }
         public T GetComponent<T>() { return go.GetComponent<T>(); }
         public T[] GetComponents<T>() { return go.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
@@ -209,13 +192,9 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return go.GetComponentsInChildren<T>(includeInactive); }
         public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
 
-        public void SendMessage(string method) { go.SendMessage(method); }
         public void SendMessage(string method, SendMessageOptions options) { go.SendMessage(method, options); }
-        public void SendMessage(string method, object value) { go.SendMessage(method, value); }
-        public void SendMessage(string method, object value, SendMessageOptions options) { go.SendMessage(method, value, options); }
         public void BroadcastMessage(string method) { go.BroadcastMessage(method); }
         public void BroadcastMessage(string method, SendMessageOptions options) { go.BroadcastMessage(method, options); }
-        public void BroadcastMessage(string method, object value) { go.BroadcastMessage(method, value); }
 
         // Engine hooks for the built-in components: the frame, the fixed step, and enabling.
         internal virtual void Tick(float unscaled) { }
@@ -242,7 +221,6 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
-        public Coroutine StartCoroutine(string method) { return StartCoroutine(method, null); }
         public Coroutine StartCoroutine(string method, object value)
         {
             MethodInfo m = Engine.FindMethod(GetType(), method, value != null);
@@ -251,8 +229,6 @@ namespace UnityEngine
             return Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, args), method);
         }
         public void StopCoroutine(string method) { Engine.StopCoroutines(this, method, null); }
-        public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, null, routine); }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
         public void StopAllCoroutines() { Engine.StopCoroutines(this, null, null); }
 
     }

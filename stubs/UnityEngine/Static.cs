@@ -8,7 +8,7 @@ namespace UnityEngine
 {
     public enum KeyCode { Space, Escape, LeftArrow, RightArrow, U }
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum SystemLanguage { English, German, French, Spanish, Italian, Portuguese, Russian, Japanese, Chinese, Korean, Turkish, Unknown }
+    public enum SystemLanguage { English }
 
     public struct Touch
     {
@@ -23,8 +23,6 @@ namespace UnityEngine
         public static float deltaTime { get { return Engine.inFixed ? fixedDeltaTime : Engine.frameDelta; } }
         public static float unscaledDeltaTime { get { return Engine.unscaledDelta; } }
         public static float time { get { return Engine.inFixed ? Engine.fixedTime : Engine.time; } }
-        public static float unscaledTime { get { return Engine.unscaledTime; } }
-        public static int frameCount { get { return Engine.frameCount; } }
     }
 
     public static class Input
@@ -49,13 +47,11 @@ namespace UnityEngine
         }
     }
 
-    public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
-
     public static class Screen
     {
         public static int width = 1280;
         public static int height = 720;
-        public static int sleepTimeout = SleepTimeout.SystemSetting;
+        public static int sleepTimeout;
     }
 
     public class AsyncOperation : YieldInstruction
@@ -75,11 +71,9 @@ namespace UnityEngine
             if (!Engine.HasScene(name)) { Debug.LogError("Level '" + name + "' couldn't be loaded because it has not been added to the build settings."); return; }
             Engine.RequestScene(name);
         }
-        public static void LoadLevel(int index) { LoadLevel(Engine.SceneName(index)); }
         public static AsyncOperation LoadLevelAsync(string name) { LoadLevel(name); return new AsyncOperation(); }
 
         public static void OpenURL(string url) { Console.WriteLine("[OpenURL] " + url); }
-        public static void Quit() { Console.WriteLine("[Application] Quit"); }
     }
 
     public static class WWW
@@ -93,12 +87,9 @@ namespace UnityEngine
 
         public static bool HasKey(string key) { return values.ContainsKey(key); }
         public static void SetInt(string key, int value) { values[key] = value; }
-        public static void SetFloat(string key, float value) { values[key] = value; }
         public static void SetString(string key, string value) { values[key] = value; }
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
         public static void DeleteAll() { values.Clear(); }
@@ -107,8 +98,6 @@ namespace UnityEngine
     public static class Resources
     {
         public static Object Load(string path) { return Engine.LoadAsset(path); }
-        public static Object Load(string path, Type type) { Object o = Engine.LoadAsset(path); return type.IsInstanceOfType(o) ? o : null; }
-        public static T Load<T>(string path) where T : Object { return Engine.LoadAsset(path) as T; }
         public static Object[] LoadAll(string path, Type type)
         {
             List<Object> l = new List<Object>();

@@ -56,7 +56,7 @@ static class Fresh
 		output = new StringWriter();
 		Console.SetOut(output);
 		// The service stand-ins forget the last test, as a new process and account would.
-		foreach (Type t in new[] { typeof(Social), typeof(Heyzap.HZIncentivizedAd), typeof(GameAnalyticsSDK.GameAnalytics) })
+		foreach (Type t in new[] { typeof(Social), typeof(Heyzap.HZIncentivizedAd) })
 			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 			{
 				object v = f.GetValue(null);

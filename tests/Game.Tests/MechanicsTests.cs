@@ -17,23 +17,6 @@ public class MechanicsTests
 		return p;
 	}
 
-	static T Make<T>(string name, float x = 0f, float y = 0f, Transform parent = null) where T : Component
-	{
-		GameObject go = new GameObject(name);
-		go.transform.position = new Vector3(x, y, 0f);
-		if (parent != null)
-			go.transform.SetParent(parent, false);
-		return go.AddComponent<T>();
-	}
-
-	static AudioSource Sound(GameObject go, float length)
-	{
-		AudioSource s = go.AddComponent<AudioSource>();
-		s.clip = new AudioClip(go.name, length);
-		s.playOnAwake = false;
-		return s;
-	}
-
 	static void Trigger(Component c)
 	{
 		c.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
@@ -111,10 +94,10 @@ public class MechanicsTests
 		Fresh.Bare(() =>
 		{
 			player = Player(10f, 0f);
-			late = Make<Hunter>("Hunter");
+			late = Scenes.Make<Hunter>("Hunter");
 			late.StartDelay = 1f;
 			late.maxDistance = 20f;
-			touched = Make<Hunter>("Hunter2", 10.5f, 3f);
+			touched = Scenes.Make<Hunter>("Hunter2", null, 10.5f, 3f);
 			Trigger(touched);
 			touched.StartDelay = 100f;
 			touched.freezeX = true;
@@ -146,16 +129,16 @@ public class MechanicsTests
 		Animation jaw = null;
 		Fresh.Bare(() =>
 		{
-			vises = Make<Level12_Vises>("Vises");
+			vises = Scenes.Make<Level12_Vises>("Vises");
 			vises.to = new Vector3(0f, 3f, 0f);
 			vises.es1 = vises.es2 = iTween.EaseType.linear;
-			jaw = Make<Animation>("Jaw");
+			jaw = Scenes.Make<Animation>("Jaw");
 			jaw.clip = new AnimationClip("bite", 0.5f);
 			jaw.playAutomatically = false;
 			vises.child1 = jaw.gameObject;
 			vises.circube1 = new GameObject("Circubes");
 			vises.circube2 = new GameObject("Empty");
-			cube = Make<MoveToRepeater>("Circube", 0f, 0f, vises.circube1.transform);
+			cube = Scenes.Make<MoveToRepeater>("Circube", vises.circube1.transform, 0f, 0f);
 			cube.commandable = true;
 			cube.to = new Vector3(4f, 0f, 0f);
 			cube.es1 = cube.es2 = iTween.EaseType.linear;
@@ -183,10 +166,10 @@ public class MechanicsTests
 		Fresh.Bare(() =>
 		{
 			player = Player(-10f, 0f);
-			ufo = Make<Level6_UFO>("UFO", 0f, 0f);
+			ufo = Scenes.Make<Level6_UFO>("UFO", null, 0f, 0f);
 			Trigger(ufo);
-			ufo.ufo1 = Make<SinCos_UpDown>("Ufo1", 0f, 0f, ufo.transform).gameObject;
-			ufo.ufo2 = Make<SinCos_UpDown>("Ufo2", 0f, 0f, ufo.transform).gameObject;
+			ufo.ufo1 = Scenes.Make<SinCos_UpDown>("Ufo1", ufo.transform, 0f, 0f).gameObject;
+			ufo.ufo2 = Scenes.Make<SinCos_UpDown>("Ufo2", ufo.transform, 0f, 0f).gameObject;
 			ufo.ufo1.GetComponent<SinCos_UpDown>().yy = -0.5f;
 			ufo.ufo2.GetComponent<SinCos_UpDown>().yy = 0.5f;
 			ufo.es = ufo.es2 = ufo.es3 = iTween.EaseType.linear;
@@ -220,30 +203,30 @@ public class MechanicsTests
 		GameObject gate = null, cage = null, bird = null;
 		Fresh.Bare(() =>
 		{
-			Make<Camera>("Camera").tag = "MainCamera";
+			Scenes.Make<Camera>("Camera").tag = "MainCamera";
 			Player(-10f, 0f, "PlayerBody");
-			lever = Make<Lever>("Lever");
+			lever = Scenes.Make<Lever>("Lever");
 			Trigger(lever);
 			lever.time = 1f;
-			lever.grey = Make<SVGRenderer>("Grey", 0f, 0f, lever.transform).transform;
+			lever.grey = Scenes.Make<SVGRenderer>("Grey", lever.transform, 0f, 0f).transform;
 			lever.red = new GameObject("Red");
 			lever.red.SetActive(false);
-			byLever = Make<OnTriggerRotate>("Door");
-			byRelay = Make<OnTriggerRotate>("Hatch");
+			byLever = Scenes.Make<OnTriggerRotate>("Door");
+			byRelay = Scenes.Make<OnTriggerRotate>("Hatch");
 			byLever.to = byRelay.to = new Vector3(0f, 0f, 90f);
 			byLever.time = byRelay.time = 0.2f;
 			lever.movetoChilds = new[] { byLever.gameObject };
 			gate = new GameObject("Gate");
 			gate.SetActive(false);
 			lever.activateChilds = new[] { gate };
-			cage = Make<OnDisableActiveChild_nUnParent>("Cage").gameObject;
+			cage = Scenes.Make<OnDisableActiveChild_nUnParent>("Cage").gameObject;
 			bird = new GameObject("Bird");
 			bird.transform.SetParent(cage.transform);
 			bird.SetActive(false);
 			cage.GetComponent<OnDisableActiveChild_nUnParent>().child = bird;
 			lever.destroyChilds = new[] { cage };
 			lever.rotateChilds = new GameObject[0];
-			relay = Make<OnTriggerEnterSendMessageToChilds>("Relay", -10f, 0f);
+			relay = Scenes.Make<OnTriggerEnterSendMessageToChilds>("Relay", null, -10f, 0f);
 			Trigger(relay);
 			relay.childs = new[] { byRelay.gameObject };
 			relay.message = "go";
@@ -277,24 +260,24 @@ public class MechanicsTests
 		AllSVGDisappear end = null;
 		Fresh.Bare(() =>
 		{
-			glow = Make<ColorTo_SVG>("Glow");
-			Make<SVGRenderer>("GlowSprite", 0f, 0f, glow.transform);
+			glow = Scenes.Make<ColorTo_SVG>("Glow");
+			Scenes.Make<SVGRenderer>("GlowSprite", glow.transform, 0f, 0f);
 			glow.delay = 0.5f;
 			glow.time = 1f;
 			glow.es = iTween.EaseType.linear;
 			glow.color1 = new Color(1f, 0f, 0f, 0f);
 			glow.color2 = Color.red;
-			spike = Make<SVGRenderer>("Spike", 3f, 0f);
+			spike = Scenes.Make<SVGRenderer>("Spike", null, 3f, 0f);
 			spike.gameObject.AddComponent<DistanceOpa>();
-			point = Make<DistanceOpa_Point>("Point").transform;
-			end = Make<AllSVGDisappear>("Player");
+			point = Scenes.Make<DistanceOpa_Point>("Point").transform;
+			end = Scenes.Make<AllSVGDisappear>("Player");
 			end.tag = "Player";
-			body = Make<SVGRenderer>("PlayerSprite");
-			Make<SVGRenderer>("PixelinSprite");
-			Make<SVGRenderer>("PixelinSprite_2");
-			Make<SpriteRenderer>("Pic").gameObject.AddComponent<MaskRanger>();
-			end.shadowObj = Make<SpriteRenderer>("Shadow").gameObject;
-			end.dLight = Make<SFLight>("Light");
+			body = Scenes.Make<SVGRenderer>("PlayerSprite");
+			Scenes.Make<SVGRenderer>("PixelinSprite");
+			Scenes.Make<SVGRenderer>("PixelinSprite_2");
+			Scenes.Make<SpriteRenderer>("Pic").gameObject.AddComponent<MaskRanger>();
+			end.shadowObj = Scenes.Make<SpriteRenderer>("Shadow").gameObject;
+			end.dLight = Scenes.Make<SFLight>("Light");
 			end.delay = 0.5f;
 			end.delay2 = 1f;
 			end.svgStep = end.lightStep = new Color(0f, 0f, 0f, 0.5f);
@@ -334,15 +317,15 @@ public class MechanicsTests
 		Engine.AddAsset("Prefabs/TestArrow", () =>
 		{
 			GameObject arrow = new GameObject("Arrow");
-			Make<SVGRenderer>("ArrowSprite", 0f, 0f, arrow.transform);
+			Scenes.Make<SVGRenderer>("ArrowSprite", arrow.transform, 0f, 0f);
 			return arrow;
 		});
 		Fresh.Bare(() =>
 		{
 			Player(-20f, 0f);
 			level = new GameObject("Level").transform;
-			shooter = Make<ObstacleShooter>("Shooter", 0f, 0f, level);
-			Sound(shooter.gameObject, 0.3f);
+			shooter = Scenes.Make<ObstacleShooter>("Shooter", level, 0f, 0f);
+			Scenes.Sound(shooter.gameObject, "sound", 0.3f);
 			shooter.ArrowObject = Resources.Load("Prefabs/TestArrow");
 			shooter.ArrowCount = 2;
 			shooter.Interval = 2f;
@@ -378,17 +361,17 @@ public class MechanicsTests
 		Fresh.Bare(() =>
 		{
 			level = new GameObject("Level").transform;
-			arrow = Make<Level41_SpecialShooter>("Arrow", 0f, 0f, level);
+			arrow = Scenes.Make<Level41_SpecialShooter>("Arrow", level, 0f, 0f);
 			Trigger(arrow);
 			arrow.gameObject.AddComponent<Rigidbody2D>().isKinematic = true;
 			arrow.shootDelay = 0.5f;
 			arrow.Explosion = new GameObject("Blast");
 			arrow.Explosion.transform.position = new Vector3(0f, -50f, 0f);
-			arrow.Sound1 = Sound(arrow.Explosion, 2f);
-			arrow.Sound2 = Sound(level.gameObject, 2f);
-			arrow.explode1 = Make<Explosion>("Boom1");
-			arrow.explode2 = Make<Explosion>("Boom2");
-			Make<BoxCollider2D>("Wall", 0f, 6f);
+			arrow.Sound1 = Scenes.Sound(arrow.Explosion, "sound", 2f);
+			arrow.Sound2 = Scenes.Sound(level.gameObject, "sound", 2f);
+			arrow.explode1 = Scenes.Make<Explosion>("Boom1");
+			arrow.explode2 = Scenes.Make<Explosion>("Boom2");
+			Scenes.Make<BoxCollider2D>("Wall", null, 0f, 6f);
 		});
 		Host.Wait(1.2f);
 		// 15 units up in 3 seconds, after the delay.
@@ -417,18 +400,18 @@ public class MechanicsTests
 		Fresh.Bare(() =>
 		{
 			player = Player(-10f, 0f);
-			moon = Make<BigMoonFragment>("Moon", 0f, 5f);
+			moon = Scenes.Make<BigMoonFragment>("Moon", null, 0f, 5f);
 			Trigger(moon);
 			moon.gameObject.AddComponent<Rigidbody2D>();
 			moon.target = new GameObject("Target");
 			moon.target.transform.position = new Vector3(10f, 5f, 0f);
 			moon.force = 50f;
 			moon.shadow = new GameObject("MoonShadow");
-			roller = moon.roller1 = Make<Roller>("Roller", 20f, 10f);
+			roller = moon.roller1 = Scenes.Make<Roller>("Roller", null, 20f, 10f);
 			roller.speed = 1f;
 			Trigger(roller);
-			blast = Make<Explosion>("Blast", 0f, 0f, roller.transform);
-			moon.roller2 = Make<Roller>("Roller2", 30f, 10f);
+			blast = Scenes.Make<Explosion>("Blast", roller.transform, 0f, 0f);
+			moon.roller2 = Scenes.Make<Roller>("Roller2", null, 30f, 10f);
 		});
 		Host.Wait(0.5f);
 		Assert.Equal(new Vector3(0f, 5f, 0f), moon.transform.position);
@@ -457,8 +440,8 @@ public class MechanicsTests
 		SimpleMoverXY_script mover = null;
 		Fresh.Bare(() =>
 		{
-			mover = Make<SimpleMoverXY_script>("Player");
-			OnEnableSlowMo slow = Make<OnEnableSlowMo>("SlowMo");
+			mover = Scenes.Make<SimpleMoverXY_script>("Player");
+			OnEnableSlowMo slow = Scenes.Make<OnEnableSlowMo>("SlowMo");
 			slow.from = 1f;
 			slow.to1 = 0.25f;
 			slow.to2 = 1f;
@@ -492,16 +475,16 @@ public class MechanicsTests
 		Fresh.Bare(() =>
 		{
 			player = Player(-10f, 0f);
-			cubes = Make<OnTriggerStartAnimate>("Cubes");
+			cubes = Scenes.Make<OnTriggerStartAnimate>("Cubes");
 			Trigger(cubes);
 			Animation fall = cubes.gameObject.AddComponent<Animation>();
 			fall.clip = new AnimationClip("fall", 1f);
 			fall.playAutomatically = false;
 			cubes.delay = 0.5f;
 			cubes.disableAfter = true;
-			OnTriggerPlaySound_Timer timer = Make<OnTriggerPlaySound_Timer>("Horn");
+			OnTriggerPlaySound_Timer timer = Scenes.Make<OnTriggerPlaySound_Timer>("Horn");
 			Trigger(timer);
-			horn = Sound(timer.gameObject, 10f);
+			horn = Scenes.Sound(timer.gameObject, "sound", 10f);
 			timer.delay = 0.5f;
 			timer.duration = 1f;
 			timer.fade = true;
@@ -535,18 +518,18 @@ public class MechanicsTests
 		Fresh.Bare(() =>
 		{
 			player = Player(-10f, 0f, "PlayerBody");
-			stage = Make<Level37_Obstacles>("Stage");
+			stage = Scenes.Make<Level37_Obstacles>("Stage");
 			Trigger(stage);
 			stage.Obstacles = new GameObject[7];
 			stage.boxes = new GameObject[7];
 			for (int i = 0; i < 7; i++)
 			{
-				Level37_Obstacles_addon addon = Make<Level37_Obstacles_addon>("Obstacle" + i, i - 3f, 0f, stage.transform);
+				Level37_Obstacles_addon addon = Scenes.Make<Level37_Obstacles_addon>("Obstacle" + i, stage.transform, i - 3f, 0f);
 				addon.dad = stage;
 				stage.Obstacles[i] = addon.gameObject;
-				stage.boxes[i] = Make<SpriteRenderer>("Box" + i, 0f, 0f, addon.transform).gameObject;
+				stage.boxes[i] = Scenes.Make<SpriteRenderer>("Box" + i, addon.transform, 0f, 0f).gameObject;
 			}
-			Make<Level37_Wave>("Wave", 0f, -5f, stage.transform).startSpeed = new Vector3(0f, 5f, 0f);
+			Scenes.Make<Level37_Wave>("Wave", stage.transform, 0f, -5f).startSpeed = new Vector3(0f, 5f, 0f);
 			stage.Son = new GameObject("Son");
 			stage.Line1 = new GameObject("Line1");
 			stage.Line2 = new GameObject("Line2");
@@ -559,9 +542,9 @@ public class MechanicsTests
 			stage.Aura2 = new GameObject("Aura2");
 			stage.Aura1.SetActive(false);
 			stage.Aura2.SetActive(false);
-			stage.auraSound = Sound(stage.Aura1, 10f);
-			stage.audios = new[] { Sound(stage.gameObject, 1f), Sound(stage.Line1, 1f), Sound(stage.Line2, 1f) };
-			stage.leftshake = Sound(stage.Son, 1f);
+			stage.auraSound = Scenes.Sound(stage.Aura1, "sound", 10f);
+			stage.audios = new[] { Scenes.Sound(stage.gameObject, "sound", 1f), Scenes.Sound(stage.Line1, "sound", 1f), Scenes.Sound(stage.Line2, "sound", 1f) };
+			stage.leftshake = Scenes.Sound(stage.Son, "sound", 1f);
 		});
 		Host.Wait(2.5f);
 		// Raised at 1.3 s: the obstacles up, their boxes up in their own frame.
@@ -595,23 +578,23 @@ public class MechanicsTests
 		SimpleMoverXY_script player = null;
 		Fresh.Bare(() =>
 		{
-			Make<Camera>("Camera").tag = "MainCamera";
-			player = Make<SimpleMoverXY_script>("Player", 0f, -10f);
-			hard = Make<Level55_Hard>("Hard");
-			hard.wheel = Make<SVGRenderer>("Wheel").transform;
+			Scenes.Make<Camera>("Camera").tag = "MainCamera";
+			player = Scenes.Make<SimpleMoverXY_script>("Player", null, 0f, -10f);
+			hard = Scenes.Make<Level55_Hard>("Hard");
+			hard.wheel = Scenes.Make<SVGRenderer>("Wheel").transform;
 			hard.centre = new GameObject("Centre").transform;
 			hard.AC1 = new AnimationCurve(new Keyframe(0f, 90f), new Keyframe(100f, 90f));
 			hard.AC2 = hard.AC3 = new AnimationCurve(new Keyframe(0f, -1f));
-			hard.sound = Sound(hard.gameObject, 60f);
-			hard.anim3 = Make<Animation>("Anim3");
+			hard.sound = Scenes.Sound(hard.gameObject, "sound", 60f);
+			hard.anim3 = Scenes.Make<Animation>("Anim3");
 			hard.anim3.clip = new AnimationClip("Level55_Anim3", 1f);
 			hard.anim3.gameObject.AddComponent<SVGRenderer>();
 			hard.anim3.gameObject.SetActive(false);
-			hard.red1 = Make<SVGRenderer>("Red1");
+			hard.red1 = Scenes.Make<SVGRenderer>("Red1");
 			hard.red1.color = new Color(1f, 0f, 0f, 0f);
-			hard.red2 = Make<SVGRenderer>("Red2");
-			hard.RedCentreSVG = Make<SVGRenderer>("RedCentre");
-			hard.illusion = Make<SVGRenderer>("Illusion");
+			hard.red2 = Scenes.Make<SVGRenderer>("Red2");
+			hard.RedCentreSVG = Scenes.Make<SVGRenderer>("RedCentre");
+			hard.illusion = Scenes.Make<SVGRenderer>("Illusion");
 			hard.lights = new SpriteRenderer[0];
 		});
 		Host.Wait(0.1f);

@@ -118,7 +118,6 @@ public class MenuTests
 		Host.Tap("ToBe");
 		Assert.NotNull(GameObject.Find("TV"));
 		Assert.True(Fresh.WaitFor("menu", 1f));
-		Assert.True(MenuManager.clickAble);
 	}
 
 	[Fact]

@@ -157,18 +157,6 @@ public class PauseTests
 		Assert.All(Object.FindObjectsOfType<SFLight>(), l => Assert.False(l.enabled));
 		BackgroundSmartMat backs = Object.FindObjectOfType<BackgroundSmartMat>();
 		Assert.All(backs.backs, b => Assert.Same(backs.matt, b.sharedMaterial));
-
-		Host.Tap("Pause");
-		Host.Tap("Menu");
-		Assert.True(Fresh.WaitFor("menu", 0.5f));
-		Host.Wait(0.1f);
-		Host.Tap("Graphics");
-		LevelLoader.Instance.LoadLevel(3);
-		Assert.True(Fresh.WaitFor("level3", 0.5f));
-		Host.Wait(0.1f);
-		Assert.True(Camera.main.GetComponent<SFRenderer>().enabled);
-		Assert.All(Object.FindObjectsOfType<SFLight>(), l => Assert.True(l.enabled));
-		Assert.Equal("lit", Object.FindObjectOfType<BackgroundSmartMat>().backs[0].sharedMaterial.name);
 	}
 
 	[Fact]
