@@ -92,7 +92,7 @@ public class AllSVGDisappear : MonoBehaviour
     {
         clr1 = playerSVG.color;
         clr2 = pixelinSVG_1.color;
-        clr3 = Color.red;
+        clr3 = pixelinSVG_2.color;
         DistanceOpa[] doa = GameObject.FindObjectsOfType(typeof(DistanceOpa)) as DistanceOpa[];
         foreach (DistanceOpa d in doa)
         {

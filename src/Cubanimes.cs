@@ -86,18 +86,17 @@ public class Cubanimes : MonoBehaviour {
 		iTween.ValueTo ( gameObject, iTween.Hash ( "time"      , time1, "delay" , delay1, "easetype", es1, "from", 1f, "to", 0f, "onupdate" , "update1" ));
 	}
 	void valueTo_2(){
-		iTween.ValueTo ( gameObject, iTween.Hash ( "time"      , time1, "delay" , delay2, "easetype", es2, "from", 0f, "to", 1f, "onupdate" , "update2" ));
+		iTween.ValueTo ( gameObject, iTween.Hash ( "time"      , time2, "delay" , delay2, "easetype", es2, "from", 0f, "to", 1f, "onupdate" , "update2" ));
 	}
 
 	void valueTo_3(){
-		// All five tweens use time1 and differ only in delay; time2 to time4 are never read.
-		iTween.ValueTo ( gameObject, iTween.Hash ( "time"      , time1, "delay" , delay3, "easetype", es3, "from", 0.1f, "to", 9, "onupdate" , "update3" ));
+		iTween.ValueTo ( gameObject, iTween.Hash ( "time"      , time3, "delay" , delay3, "easetype", es3, "from", 0.1f, "to", 9, "onupdate" , "update3" ));
 	}
 
 	void valueTo_4(){
 		// Control returns to the player only when this zoom to the gameplay camera size ends,
 		// through onComplete4.
-		iTween.ValueTo ( gameObject, iTween.Hash ( "time"      , time1, "delay" , delay4, "easetype", es4, "from", 1.79f, "to", camSize, "onupdate" , "update4", "oncomplete" , "onComplete4" ));
+		iTween.ValueTo ( gameObject, iTween.Hash ( "time"      , time4, "delay" , delay4, "easetype", es4, "from", 1.79f, "to", camSize, "onupdate" , "update4", "oncomplete" , "onComplete4" ));
 		valueTo_5 ();
 		StartCoroutine (startMusicIE ());
 	}

@@ -61,7 +61,7 @@ public class Lever : MonoBehaviour
                     activateChildsComps();
                     done = true;
                     grey.GetComponentInChildren<SVGRenderer>().color = Color.red;
-                    transform.DOScale(startScale, .5f);
+                    grey.DOScale(startScale, .5f);
                     iTween.ShakePosition(Camera.main.gameObject,iTween.Hash("time", 3, "easetype", iTween.EaseType.linear, "y", 0.05f));
                     // The second shake starts 0.5 s later and lasts longer, so the camera keeps
                     // trembling after the first one stops.

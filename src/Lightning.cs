@@ -42,8 +42,9 @@ public class Lightning : MonoBehaviour
                 }
                 else
                 {
-                    // Sets the alpha again after the pause so the second fade starts from a
-                    // visible flash.
+                    // Ends the first fade if it still runs and sets the alpha again after the
+                    // pause, so the second fade starts from a visible flash.
+                    iTween.Stop(gameObject);
                     sprite1.color = new Color(1, 1, 1, alpha);
                     second = false;
                 }

@@ -7,6 +7,8 @@ using UnityEngine;
 public class ObstacleReseter : MonoBehaviour {
 
     GameObject clone;
+    // Set while the snapshot is taken: the copy is enabled inside Instantiate and takes none.
+    static bool copying;
 
     // Use this for initialization
     void Start () {
@@ -26,21 +28,22 @@ public class ObstacleReseter : MonoBehaviour {
     }
 
     /// <summary>
-    /// Instantiates a copy of the stored clone, which is then activated, and destroys this one. The
-    /// new copy takes its own snapshot when it is enabled.
+    /// Activates the stored clone and destroys this one. The clone takes its own snapshot when it is
+    /// enabled.
     /// </summary>
     public void resetObj()
     {
         clone.SetActive(true);
-
-        Instantiate(clone);
 
         DestroyObject(this.gameObject);
     }
 
     void OnEnable()
     {
+        if (copying) return;
+        copying = true;
         clone = Instantiate(this.gameObject) as GameObject;
+        copying = false;
 
         clone.SetActive(false);
     }

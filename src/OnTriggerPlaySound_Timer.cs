@@ -26,9 +26,10 @@ public class OnTriggerPlaySound_Timer : MonoBehaviour {
 
     void OnTriggerEnter2D(Collider2D col)
     {
-        // played is never set to true, so every player entry starts another play sequence.
+        // Only the first player entry starts the play sequence.
         if (!played && col.name.Contains("Player"))
         {
+            played = true;
             StartCoroutine(PlayIE());
         }
     }

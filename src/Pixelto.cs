@@ -118,9 +118,9 @@ public class Pixelto : MonoBehaviour {
 		Vector3 shadPos;
 		int x = 1, y = 1;
 		
-		// Euler z is cast to int, so only exactly 0, 90, 180 or -90 degrees match; any other angle
-		// keeps x = 1, y = 1.
-		switch((int)base.transform.localEulerAngles.z){
+		// Euler z is rounded to whole degrees, so only 0, 90, 180 or -90 degrees match; any other
+		// angle keeps x = 1, y = 1.
+		switch(Mathf.RoundToInt(base.transform.localEulerAngles.z)){
 		case (int) 90:
 			x = -1;
 			y = -1;

@@ -44,7 +44,7 @@ public class RainParticles : MonoBehaviour {
 
     void OnTriggerEnter2D(Collider2D col)
     {
-        if (col.transform.parent.tag == "Player") {
+        if (col.transform.parent != null && col.transform.parent.tag == "Player") {
             // Fades in a black tint over one second, starting 2.5 s after entry, on every entry.
             iTween.ValueTo(gameObject, iTween.Hash(
                 "time", 1,"delay",2.5f,

@@ -19,11 +19,12 @@ public class Resize : MonoBehaviour {
 		// 幅を取得
 		float lWidth = lOrthographicSize * lCamera.aspect;
 		
-		// E.g. ortho size 5, aspect 1.6: x = 8/10 = 0.8, z = 5/10 = 0.5.
+		// The view is twice the ortho size high and twice the width wide. E.g. ortho size 5, aspect
+		// 1.6: x = 16/10 = 1.6, z = 10/10 = 1.
 		transform.localScale = new Vector3 (
-			lWidth / lUnityPlaneSize,
+			lWidth * 2 / lUnityPlaneSize,
 			1.0f,
-			lOrthographicSize / lUnityPlaneSize);
+			lOrthographicSize * 2 / lUnityPlaneSize);
 		
 	}
 }

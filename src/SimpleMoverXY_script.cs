@@ -54,7 +54,7 @@ public class SimpleMoverXY_script : MonoBehaviour
     void InstaGlow()
     {
         //Дочерний объект и его настройки
-        GlowObject = Instantiate(new GameObject());
+        GlowObject = new GameObject();
         GlowObject.transform.parent = base.transform;
         GlowObject.transform.localScale = new Vector3(0.2f, 0.2f, 1);
         GlowObject.transform.localPosition = new Vector3(0, 0, 0);

@@ -414,7 +414,7 @@ public float time;
 					// done stops Step2 and the camera shakes from repeating on later stay frames.
 					done = true;
 					grey.GetComponentInChildren<SVGImporter.SVGRenderer> ().color = Color.red;
-					transform.DOScale (startScale, 0.5f);
+					grey.DOScale (startScale, 0.5f);
 					iTween.ShakePosition (Camera.main.gameObject, iTween.Hash ("time", 3, "easetype", iTween.EaseType.linear, "y", 0.05f));
 					// The second shake starts half a second after the first and outlasts it, so
 					// the total shake runs about five seconds.

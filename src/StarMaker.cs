@@ -12,11 +12,10 @@ public class StarMaker : MonoBehaviour
 
 		for( int i = 0; i < count; i++ )
 		{
-			go[i] = (GameObject) Resources.Load( "Prefabs/Stars" );
+			go[i] = (GameObject) Instantiate( Resources.Load( "Prefabs/Stars" ) );
 			go[i].transform.position = new Vector3( 0, -i * 2, 0 );
 			go[i].transform.localScale = new Vector3( ( 1 + i * 0.05f ), ( 1 + i * 0.05f ), 1 );
 			go[i].AddComponent<P2>().delta -= i * 3;
-			Instantiate( go[i] );
 		}
 	}
 

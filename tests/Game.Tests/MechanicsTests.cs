@@ -255,7 +255,7 @@ public class MechanicsTests
 	public void SvgsFadeByTweenAndDistanceThenTheEndFadesAllButThePlayerAndThenThePlayerAndShadow()
 	{
 		ColorTo_SVG glow = null;
-		SVGRenderer spike = null, body = null;
+		SVGRenderer spike = null, body = null, pixelin2 = null;
 		Transform point = null;
 		AllSVGDisappear end = null;
 		Fresh.Bare(() =>
@@ -274,7 +274,7 @@ public class MechanicsTests
 			end.tag = "Player";
 			body = Scenes.Make<SVGRenderer>("PlayerSprite");
 			Scenes.Make<SVGRenderer>("PixelinSprite");
-			Scenes.Make<SVGRenderer>("PixelinSprite_2");
+			pixelin2 = Scenes.Make<SVGRenderer>("PixelinSprite_2");
 			Scenes.Make<SpriteRenderer>("Pic").gameObject.AddComponent<MaskRanger>();
 			end.shadowObj = Scenes.Make<SpriteRenderer>("Shadow").gameObject;
 			end.dLight = Scenes.Make<SFLight>("Light");
@@ -298,6 +298,7 @@ public class MechanicsTests
 		Assert.Equal(0.75f, glowSprite.color.a, 0.03f);
 		Assert.Equal(0.75f, end.dLight.color.a, 0.03f);
 		Assert.Equal(1f, body.color.a);
+		Assert.Equal(Color.white, pixelin2.color);
 		Assert.Equal(0.39f, end.shadowObj.GetComponent<SpriteRenderer>().color.a, 0.001f);
 		Host.Wait(1f);
 		// Then the player and its shadow fade at the same pace, from where they were.
@@ -308,7 +309,44 @@ public class MechanicsTests
 		Assert.Equal(1f, shadow.r);
 	}
 
+	[Fact]
+	public void LightningFadesPausesFlashesAgainAndFadesItsLightsWithoutTheFirstFadeComingBack()
+	{
+		Lightning flash = null;
+		Fresh.Bare(() =>
+		{
+			flash = Scenes.Make<SpriteRenderer>("Lightning").gameObject.AddComponent<Lightning>();
+			flash.alpha = 0.8f;
+			flash.time1 = 2f;
+			flash.es = iTween.EaseType.linear;
+			flash.lights = new[] { Scenes.Make<SVGRenderer>("Light1"), Scenes.Make<SVGRenderer>("Light2"), Scenes.Make<SVGRenderer>("Light3") };
+		});
+		SpriteRenderer sprite = flash.GetComponent<SpriteRenderer>();
+		Host.Wait(0.4f);
+		Assert.Equal(0.64f, sprite.color.a, 0.02f);
+		// The second fade, from 1 over half a second after the pause, ends the flash for good.
+		Host.Wait(0.9f);
+		Assert.Equal(0f, sprite.color.a);
+		Assert.Equal(0f, flash.lights[2].color.a);
+		Assert.False(flash.enabled);
+	}
+
 	// g. shooters
+	[Fact]
+	public void StarMakerLaysOutGrowingStarsEachWithOneP2AndLeavesThePrefabAlone()
+	{
+		Scenes.Register();
+		Fresh.Bare(() => Scenes.Make<StarMaker>("StarMaker").count = 3);
+		Host.Wait(0.1f);
+		GameObject[] stars = System.Array.FindAll(Engine.All, g => g.name == "Stars(Clone)");
+		Assert.Equal(3, stars.Length);
+		Assert.Equal(new Vector3(0f, -4f, 0f), stars[2].transform.position);
+		Assert.Equal(1.1f, stars[2].transform.localScale.x, 0.001f);
+		Assert.Single(stars[2].GetComponents<P2>());
+		Assert.Equal(-6f, stars[2].GetComponent<P2>().delta);
+		Assert.Null(((GameObject)Resources.Load("Prefabs/Stars")).GetComponent<P2>());
+	}
+
 	[Fact]
 	public void ObstacleShooterAimsAtThePlayerFadesInFiresAndRecyclesItsArrows()
 	{
@@ -465,6 +503,21 @@ public class MechanicsTests
 		Engine.SetKey(KeyCode.RightArrow, false);
 	}
 
+	[Fact]
+	public void ResizeScalesATenUnitPlaneToTheWholeView()
+	{
+		Resize plane = null;
+		Fresh.Bare(() =>
+		{
+			plane = Scenes.Make<Resize>("Plane");
+			plane.lCamera = Scenes.Make<Camera>("Camera");
+		});
+		Host.Wait(0.1f);
+		// Ortho size 5 on a 16:9 screen: 10 units high and 17.8 wide.
+		Assert.Equal(16f / 9f, plane.transform.localScale.x, 0.001f);
+		Assert.Equal(1f, plane.transform.localScale.z, 0.001f);
+	}
+
 	// j. animations and sounds
 	[Fact]
 	public void PlayerEntryAnimatesThenHidesAPieceAndPlaysASoundThenFadesIt()
@@ -507,6 +560,12 @@ public class MechanicsTests
 		Host.Wait(0.5f);
 		Assert.False(horn.isPlaying);
 		Assert.Equal(0f, horn.volume);
+		// Only the first entry plays: coming back starts nothing.
+		player.transform.position = new Vector3(-10f, 0f, 0f);
+		Host.Wait(0.1f);
+		player.transform.position = Vector3.zero;
+		Host.Wait(0.6f);
+		Assert.False(horn.isPlaying);
 	}
 
 	// k. stage and boss sequences
@@ -609,6 +668,21 @@ public class MechanicsTests
 		Assert.InRange(z, 30f, 45f);
 		Host.Wait(1f);
 		Assert.Equal(z + 90f, hard.transform.eulerAngles.z, 1.5f);
+	}
+
+	[Fact]
+	public void ObstacleReseterPutsOneCopyInItsStartingPlaceOnSpace()
+	{
+		ObstacleReseter saw = null;
+		Fresh.Bare(() => saw = Scenes.Make<ObstacleReseter>("Saw", null, 2f, 0f));
+		Host.Wait(0.1f);
+		saw.transform.position = new Vector3(5f, 0f, 0f);
+		Host.Key(KeyCode.Space);
+		Host.Wait(0.1f);
+		Assert.True(saw == null);
+		GameObject[] saws = System.Array.FindAll(Engine.All, g => g.name.StartsWith("Saw") && g.activeInHierarchy);
+		Assert.Single(saws);
+		Assert.Equal(new Vector3(2f, 0f, 0f), saws[0].transform.position);
 	}
 
 	[Fact]
