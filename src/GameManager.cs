@@ -478,7 +478,8 @@ public class GameManager : MonoBehaviour
 			    }
                 
 			}
-            
+            // The press is spent: a later release neither fires nor restores this button.
+            catchedObject = null;
 		}
 
 	}

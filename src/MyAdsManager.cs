@@ -187,10 +187,10 @@ public class MyAdsManager : MonoBehaviour
     /// </summary>
     public bool ShowRewardedVideo2()
     {
-        forUnlock = false;
-
         if (onProcess != true)
         {
+            forUnlock = false;
+
             if (Application.internetReachability != NetworkReachability.NotReachable)
             {
                 if (initialized == true)
@@ -230,10 +230,10 @@ public class MyAdsManager : MonoBehaviour
     /// </summary>
     public void ShowRewardedVideo()
     {
-        forUnlock = true;
-
         if (onProcess != true)
         {
+            forUnlock = true;
+
             if (Application.internetReachability != NetworkReachability.NotReachable)
             {
                 GameManager.Instance.noWifi(false);

@@ -98,6 +98,8 @@ public class PlayerAI : MonoBehaviour {
     }
 
     void Stop(){
+        // Ends the pause just started too, so it cannot let the run move and speed time again.
+        StopAllCoroutines();
         canMove = false;
         Time.timeScale = 1;
         Mover.nonControll(false);

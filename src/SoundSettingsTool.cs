@@ -34,8 +34,9 @@ public class SoundSettingsTool : MonoBehaviour {
 		}else if (Input.GetKeyDown (KeyCode.Escape)){
 			inputTime = false;
 			tranzform.localPosition = new Vector3(0,1000,0);
-			// volume only updates when the panel closes.
-			volume = float.Parse (iu.text);
+			// volume only updates when the panel closes, and only to a number.
+			float typed;
+			if (float.TryParse (iu.text, out typed)) volume = typed;
 		}
 	}
 }

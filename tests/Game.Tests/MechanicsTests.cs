@@ -700,6 +700,11 @@ public class MechanicsTests
 		Host.Hold(false, 2f);
 		Assert.True(GameObject.Find("Player").transform.position.x > -1f);
 		Assert.True(Object.FindObjectOfType<Player_Script>().untouchable);
+		// Past the last checkpoint the run ends for good, in normal time, with the finger still down.
+		ai.timeScale = 0.5f;
+		GameObject.Find("Player").transform.position = new Vector3(16.5f, 0f, 0f);
+		Host.Hold(false, 6f);
+		Assert.Equal(1f, Time.timeScale);
 
 		// SlowMo: time runs at its scale while the finger is down.
 		SlowMo slow = null;
