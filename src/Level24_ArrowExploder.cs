@@ -19,9 +19,11 @@ public class Level24_ArrowExploder : MonoBehaviour {
 
 	void OnTriggerEnter2D (Collider2D col) {
 		// Checks the parent's tag, so the collider has to be a child of the player.
-		if (col.transform.parent.tag == "Player") {
+		if (col.transform.parent != null && col.transform.parent.tag == "Player") {
 			// Takes the first object tagged "Bullet".
 			GameObject obj = GameObject.FindGameObjectWithTag("Bullet");
+			// The only bullet is gone after the first touch.
+			if (obj == null) return;
 			explosion.transform.position = obj.transform.position;
 			explosion.SendMessage("Explode", SendMessageOptions.DontRequireReceiver);
 			obj.SetActive(false);

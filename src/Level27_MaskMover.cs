@@ -22,7 +22,7 @@ public class Level27_MaskMover : MonoBehaviour {
 
 	void OnTriggerEnter2D (Collider2D col) {
 		
-		if (col.transform.parent.tag == "Player") {
+		if (col.transform.parent != null && col.transform.parent.tag == "Player") {
 			GameObject player = col.transform.parent.gameObject;
 			if ( y ) {
 				// A zero-time tween jumps to step1, then after 0.1 s it eases to step2 over 1 s.

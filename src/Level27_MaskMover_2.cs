@@ -20,7 +20,7 @@ public class Level27_MaskMover_2 : MonoBehaviour {
 
 	void OnTriggerEnter2D (Collider2D col) {
 		
-		if (col.transform.parent.tag == "Player") {
+		if (col.transform.parent != null && col.transform.parent.tag == "Player") {
 			GameObject player = col.transform.parent.gameObject;
 			if ( y ) {
 				// A time of 0 makes the move instant, with no easing.

@@ -28,7 +28,7 @@ public class Level32_Lightning : MonoBehaviour {
 
     void OnTriggerEnter2D(Collider2D col)
     {
-        if(col.transform.parent.tag == "Player")
+        if(col.transform.parent != null && col.transform.parent.tag == "Player")
         {
             StopAllCoroutines();
             auraS.Stop();

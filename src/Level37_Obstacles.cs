@@ -168,7 +168,7 @@ public class Level37_Obstacles : MonoBehaviour {
 
     /// <summary>
     /// Each of the seven obstacles reports Fin1 when it reaches y = 0, and StickCounter acts on the
-    /// sixth report.
+    /// seventh report.
     /// </summary>
     void ToMiddle() {
 
@@ -247,12 +247,12 @@ public class Level37_Obstacles : MonoBehaviour {
     int StickCount;
 
     /// <summary>
-    /// Only the sixth Fin1 counts. Later calls skip the check, so Stick runs once even if the
-    /// seventh obstacle also reports.
+    /// Stick runs once, on the seventh Fin1, when every obstacle is in the middle and none of them
+    /// is still moving there.
     /// </summary>
     public void StickCounter() {
         StickCount++;
-        if (StickCount == 6) {
+        if (StickCount == 7) {
             Stick();
         }
     }

@@ -67,15 +67,15 @@ public class Level38_Trilines : MonoBehaviour {
     }
 
     /// <summary>
-    /// The waits add up, so the colliders are enabled at 0.4 s, 1.05 s and 1.95 s. Only the first
-    /// of these matches its pair finishing its move (0.4 s, 0.65 s and 0.9 s).
+    /// The waits add up, so each collider is enabled as its pair finishes its move: at 0.4 s, 0.65 s
+    /// and 0.9 s.
     /// </summary>
     IEnumerator ColIE() {
         yield return new WaitForSeconds(.4f);
         col1.enabled = true;
-        yield return new WaitForSeconds(.4f + .25f);
+        yield return new WaitForSeconds(.25f);
         col2.enabled = true;
-        yield return new WaitForSeconds(.4f + 0.5f);
+        yield return new WaitForSeconds(.25f);
         col3.enabled = true;
     }
 

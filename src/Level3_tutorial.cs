@@ -14,9 +14,8 @@ public class Level3_tutorial : MonoBehaviour {
 
     void OnTriggerExit2D(Collider2D col)
     {
-        // A collider with no parent throws here; only colliders whose parent carries the Player
-        // tag show the hint.
-        if (col.transform.parent.tag == "Player")
+        // Only colliders whose parent carries the Player tag show the hint.
+        if (col.transform.parent != null && col.transform.parent.tag == "Player")
         {
             child.SetActive(true);
         }

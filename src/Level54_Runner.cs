@@ -48,13 +48,14 @@ public class Level54_Runner : MonoBehaviour {
     /// </summary>
     IEnumerator _Start ( )
     {
+        // Restores normal time in case an earlier scene left it paused or slowed; the wait below
+        // runs on it.
+        Time.timeScale = 1;
         yield return new WaitForSeconds(startDelay);
         Rect1();
         gone = true;
 
         pixeltos.SetActive(true);
-        // Restores normal time in case an earlier scene left it paused or slowed.
-        Time.timeScale = 1;
     }
 
     /// <summary>

@@ -101,7 +101,7 @@ public class MoveToRepeater_level32 : MonoBehaviour {
 	
 	IEnumerator stfu(float fadeSpeed)
 	{
-		if (!firstV)
+		if (firstV)
 		{
 			
 			while (audio1.volume > 0.05f)

@@ -22,8 +22,8 @@ public class OnTriggerDisableEffector : MonoBehaviour {
 
     void OnTriggerEnter2D(Collider2D col)
     {
-        // Throws if the entering collider has no parent, since its parent's tag is read directly.
-        if (col.transform.parent.tag == "Player") {
+        // Only a collider whose parent is tagged Player counts.
+        if (col.transform.parent != null && col.transform.parent.tag == "Player") {
             StartCoroutine(WaitAnGo());
         }
     }

@@ -6,8 +6,8 @@ public class OnTriggerEnableGravity : MonoBehaviour {
 
     void OnTriggerEnter2D(Collider2D col)
     {
-        // The entering collider must have a parent, because its tag is what gets checked.
-        if (col.transform.parent.tag == "Player") { 
+        // The entering collider's parent's tag is what gets checked.
+        if (col.transform.parent != null && col.transform.parent.tag == "Player") { 
             body.useGravity = true;
         }
     }

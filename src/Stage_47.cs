@@ -386,9 +386,10 @@ public float time;
 		coll.radius = 0.88f;
 	}
 	void OnTriggerEnter2D(Collider2D col){
-		// The first trigger entry from any collider starts the lever sequence. Player entry only
-		// counts after CanIE has waited one second and widened the collider.
-		if (!canEnter) {
+		// The first trigger entry from any collider starts the lever sequence, once. Player entry
+		// only counts after CanIE has waited one second and widened the collider.
+		if (!canEnter && step == 0) {
+			step = 1;
 			Step1 ();
 			StartCoroutine (CanIE ());
 		}

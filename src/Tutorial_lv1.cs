@@ -17,9 +17,8 @@ public class Tutorial_lv1 : MonoBehaviour {
 	}
 
 	void OnTriggerEnter2D(Collider2D col){
-		// Fires only for colliders whose parent is tagged Player; a collider with no parent would
-		// throw here.
-		if(col.transform.parent.tag == "Player")
+		// Fires only for colliders whose parent is tagged Player.
+		if(col.transform.parent != null && col.transform.parent.tag == "Player")
 			go();
 	}
 	

@@ -157,6 +157,27 @@ public class MechanicsTests
 		Assert.Equal(0f, cube.transform.position.x);
 	}
 
+	[Fact]
+	public void Level32RepeaterPlaysItsSoundsInTurnOnTheWayBackAndFadesTheOneItPlayed()
+	{
+		MoveToRepeater_level32 rep = null;
+		Fresh.Bare(() =>
+		{
+			rep = Scenes.Make<MoveToRepeater_level32>("Repeater");
+			rep.to = new Vector3(4f, 0f, 0f);
+			rep.es1 = rep.es2 = iTween.EaseType.linear;
+			rep.audio1 = Scenes.Sound(rep.gameObject, "sound", 10f);
+			rep.audio2 = Scenes.Sound(Scenes.Make("Second"), "sound", 10f);
+		});
+		Host.Wait(1.3f);
+		Assert.True(rep.audio1.isPlaying);
+		Assert.Equal(0f, rep.audio1.volume);
+		Assert.False(rep.audio2.isPlaying);
+		Host.Wait(2f);
+		Assert.True(rep.audio2.isPlaying);
+		Assert.Equal(0f, rep.audio2.volume);
+	}
+
 	// c. one-shot moves started by a trigger
 	[Fact]
 	public void UfoSplitsSpinsThenClosesAndFliesToItsPlace()
@@ -248,6 +269,34 @@ public class MechanicsTests
 		Assert.True(gate.activeSelf);
 		Assert.True(cage == null);
 		Assert.True(bird != null && bird.activeInHierarchy && bird.transform.parent == null);
+	}
+
+	[Fact]
+	public void Level50LeverStartsItsSequenceOnceThoughTwoThingsComeInWithinASecond()
+	{
+		Level50_Lever lever = null;
+		GameObject first = null, second = null;
+		Fresh.Bare(() =>
+		{
+			Scenes.Make<BoxCollider2D>("Pixelin", null, 20f, 0f);
+			lever = Scenes.Make<Level50_Lever>("Lever");
+			lever.coll = lever.gameObject.AddComponent<CircleCollider2D>();
+			lever.coll.isTrigger = true;
+			lever.grey = Scenes.Make("Grey", lever.transform).transform;
+			lever.time = lever.size = 1f;
+			lever.movetoChilds1 = new Transform[0];
+			lever.bowlSound = Scenes.Sound(lever.gameObject, "sound", 5f);
+			lever.baloon = Scenes.Make<Animation>("Balloon").gameObject;
+			lever.delay = 1f;
+			first = Player(-10f, 0f, "Ball");
+			second = Player(-10f, 0f, "Stone");
+		});
+		first.transform.position = Vector3.zero;
+		Host.Wait(0.5f);
+		second.transform.position = Vector3.zero;
+		Host.Wait(1.6f);
+		// Down once, in two seconds from the first entry.
+		Assert.Equal(-1.33f, lever.transform.position.y, 0.001f);
 	}
 
 	// f. colour and opacity fades
@@ -569,6 +618,39 @@ public class MechanicsTests
 	}
 
 	// k. stage and boss sequences
+	// Level 37's stage with its seven obstacles at (i - 3, 0), their boxes, a wave and the finale's pieces.
+	static Level37_Obstacles Level37Stage()
+	{
+		Level37_Obstacles stage = Scenes.Make<Level37_Obstacles>("Stage");
+		Trigger(stage);
+		stage.Obstacles = new GameObject[7];
+		stage.boxes = new GameObject[7];
+		for (int i = 0; i < 7; i++)
+		{
+			Level37_Obstacles_addon addon = Scenes.Make<Level37_Obstacles_addon>("Obstacle" + i, stage.transform, i - 3f, 0f);
+			addon.dad = stage;
+			stage.Obstacles[i] = addon.gameObject;
+			stage.boxes[i] = Scenes.Make<SpriteRenderer>("Box" + i, addon.transform, 0f, 0f).gameObject;
+		}
+		Scenes.Make<Level37_Wave>("Wave", stage.transform, 0f, -5f).startSpeed = new Vector3(0f, 5f, 0f);
+		stage.Son = new GameObject("Son");
+		stage.Line1 = new GameObject("Line1");
+		stage.Line2 = new GameObject("Line2");
+		stage.WLine1 = new GameObject("WLine1");
+		stage.WLine2 = new GameObject("WLine2");
+		stage.Ball1 = new GameObject("Ball1");
+		stage.Ball2 = new GameObject("Ball2");
+		stage.Magnets = new GameObject("Magnets");
+		stage.Aura1 = new GameObject("Aura1");
+		stage.Aura2 = new GameObject("Aura2");
+		stage.Aura1.SetActive(false);
+		stage.Aura2.SetActive(false);
+		stage.auraSound = Scenes.Sound(stage.Aura1, "sound", 10f);
+		stage.audios = new[] { Scenes.Sound(stage.gameObject, "sound", 1f), Scenes.Sound(stage.Line1, "sound", 1f), Scenes.Sound(stage.Line2, "sound", 1f) };
+		stage.leftshake = Scenes.Sound(stage.Son, "sound", 1f);
+		return stage;
+	}
+
 	[Fact]
 	public void Level37ObstaclesCycleUntilThePlayerComesThenPackInTheMiddleByTheirAddOnsReports()
 	{
@@ -577,33 +659,7 @@ public class MechanicsTests
 		Fresh.Bare(() =>
 		{
 			player = Player(-10f, 0f, "PlayerBody");
-			stage = Scenes.Make<Level37_Obstacles>("Stage");
-			Trigger(stage);
-			stage.Obstacles = new GameObject[7];
-			stage.boxes = new GameObject[7];
-			for (int i = 0; i < 7; i++)
-			{
-				Level37_Obstacles_addon addon = Scenes.Make<Level37_Obstacles_addon>("Obstacle" + i, stage.transform, i - 3f, 0f);
-				addon.dad = stage;
-				stage.Obstacles[i] = addon.gameObject;
-				stage.boxes[i] = Scenes.Make<SpriteRenderer>("Box" + i, addon.transform, 0f, 0f).gameObject;
-			}
-			Scenes.Make<Level37_Wave>("Wave", stage.transform, 0f, -5f).startSpeed = new Vector3(0f, 5f, 0f);
-			stage.Son = new GameObject("Son");
-			stage.Line1 = new GameObject("Line1");
-			stage.Line2 = new GameObject("Line2");
-			stage.WLine1 = new GameObject("WLine1");
-			stage.WLine2 = new GameObject("WLine2");
-			stage.Ball1 = new GameObject("Ball1");
-			stage.Ball2 = new GameObject("Ball2");
-			stage.Magnets = new GameObject("Magnets");
-			stage.Aura1 = new GameObject("Aura1");
-			stage.Aura2 = new GameObject("Aura2");
-			stage.Aura1.SetActive(false);
-			stage.Aura2.SetActive(false);
-			stage.auraSound = Scenes.Sound(stage.Aura1, "sound", 10f);
-			stage.audios = new[] { Scenes.Sound(stage.gameObject, "sound", 1f), Scenes.Sound(stage.Line1, "sound", 1f), Scenes.Sound(stage.Line2, "sound", 1f) };
-			stage.leftshake = Scenes.Sound(stage.Son, "sound", 1f);
+			stage = Level37Stage();
 		});
 		Host.Wait(2.5f);
 		// Raised at 1.3 s: the obstacles up, their boxes up in their own frame.
@@ -628,6 +684,79 @@ public class MechanicsTests
 		Assert.Equal(1.1f, stage.Son.transform.position.x, 0.001f);
 		Assert.Equal(10f, stage.Ball1.transform.position.y, 0.001f);
 		Assert.Equal(0f, stage.auraSound.volume, 0.001f);
+	}
+
+	[Fact]
+	public void Level37PacksOnlyOnceTheLastObstacleHasComeToTheMiddle()
+	{
+		Level37_Obstacles stage = null;
+		Fresh.Bare(() =>
+		{
+			stage = Level37Stage();
+			// The player is in before the cycle starts, and the right outer obstacle is farthest out.
+			Player(0f, 0f, "PlayerBody");
+			for (int i = 0; i < 7; i++)
+				stage.Obstacles[i].transform.localPosition = new Vector3(i - 3f, i == 6 ? -3f : 1f, 0f);
+		});
+		Host.Wait(3f);
+		for (int i = 0; i < 7; i++)
+		{
+			Assert.Equal(0f, stage.Obstacles[i].transform.position.y, 0.001f);
+			Assert.Equal((i - 3) * 0.49675f, stage.Obstacles[i].transform.localPosition.x, 0.001f);
+		}
+	}
+
+	[Fact]
+	public void Level38TrilinesCloseInTurnEachPairsColliderComingOnAsItCloses()
+	{
+		GameObject player = null;
+		Level38_Trilines lines = null;
+		Fresh.Bare(() =>
+		{
+			player = Player(-10f, 0f, "PlayerBody");
+			lines = Scenes.Make<Level38_Trilines>("Trilines");
+			Trigger(lines);
+			lines.L11 = Scenes.Make("L11", lines.transform, -2f, 1f);
+			lines.L12 = Scenes.Make("L12", lines.transform, 2f, 1f);
+			lines.L21 = Scenes.Make("L21", lines.transform, -2f, 0f);
+			lines.L22 = Scenes.Make("L22", lines.transform, 2f, 0f);
+			lines.L31 = Scenes.Make("L31", lines.transform, -2f, -1f);
+			lines.L32 = Scenes.Make("L32", lines.transform, 2f, -1f);
+			lines.P31 = new Vector3(-0.5f, -1f, 0f);
+			lines.col1 = Scenes.Make<BoxCollider2D>("Col1", null, 0f, 5f);
+			lines.col2 = Scenes.Make<BoxCollider2D>("Col2", null, 0f, 6f);
+			lines.col3 = Scenes.Make<BoxCollider2D>("Col3", null, 0f, 7f);
+			lines.col1.enabled = lines.col2.enabled = lines.col3.enabled = false;
+		});
+		Host.Wait(0.1f);
+		player.transform.position = Vector3.zero;
+		Host.Wait(0.75f);
+		Assert.True(lines.col1.enabled && lines.col2.enabled);
+		Assert.False(lines.col3.enabled);
+		Host.Wait(0.25f);
+		Assert.Equal(new Vector3(-0.5f, -1f, 0f), lines.L31.transform.localPosition);
+		Assert.True(lines.col3.enabled);
+	}
+
+	[Fact]
+	public void Level54RunnerStartsAfterItsDelayThoughTimeWasLeftStopped()
+	{
+		Level54_Runner runner = null;
+		Fresh.Bare(() =>
+		{
+			Scenes.Make("Pixelin");
+			runner = Scenes.Make<Level54_Runner>("Runner");
+			runner.startDelay = 0.5f;
+			runner.rect1 = Scenes.Make("Rect1").transform;
+			runner.Rtime1 = 10f;
+			runner.pixeltos = Scenes.Make("Pixeltos");
+			runner.pixeltos.SetActive(false);
+		});
+		Time.timeScale = 0f;
+		Host.Wait(0.9f);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.True(runner.pixeltos.activeSelf);
+		Assert.True(runner.rect1.position.y > 5f);
 	}
 
 	[Fact]
