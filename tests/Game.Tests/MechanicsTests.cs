@@ -651,6 +651,16 @@ public class MechanicsTests
 		return stage;
 	}
 
+	// Every obstacle met in the middle, packed round the centre one.
+	static void AssertPacked(Level37_Obstacles stage)
+	{
+		for (int i = 0; i < 7; i++)
+		{
+			Assert.Equal(0f, stage.Obstacles[i].transform.position.y, 0.001f);
+			Assert.Equal((i - 3) * 0.49675f, stage.Obstacles[i].transform.localPosition.x, 0.001f);
+		}
+	}
+
 	[Fact]
 	public void Level37ObstaclesCycleUntilThePlayerComesThenPackInTheMiddleByTheirAddOnsReports()
 	{
@@ -674,13 +684,9 @@ public class MechanicsTests
 		Assert.True(stage.Aura1.activeSelf);
 		Assert.False(stage.Aura2.activeSelf);
 		Host.Wait(5f);
-		// The cycle stopped; every obstacle met in the middle, packed round the centre one.
+		// The cycle stopped.
 		Assert.True(stage.Aura2.activeSelf);
-		for (int i = 0; i < 7; i++)
-		{
-			Assert.Equal(0f, stage.Obstacles[i].transform.position.y, 0.001f);
-			Assert.Equal((i - 3) * 0.49675f, stage.Obstacles[i].transform.localPosition.x, 0.001f);
-		}
+		AssertPacked(stage);
 		Assert.Equal(1.1f, stage.Son.transform.position.x, 0.001f);
 		Assert.Equal(10f, stage.Ball1.transform.position.y, 0.001f);
 		Assert.Equal(0f, stage.auraSound.volume, 0.001f);
@@ -699,11 +705,7 @@ public class MechanicsTests
 				stage.Obstacles[i].transform.localPosition = new Vector3(i - 3f, i == 6 ? -3f : 1f, 0f);
 		});
 		Host.Wait(3f);
-		for (int i = 0; i < 7; i++)
-		{
-			Assert.Equal(0f, stage.Obstacles[i].transform.position.y, 0.001f);
-			Assert.Equal((i - 3) * 0.49675f, stage.Obstacles[i].transform.localPosition.x, 0.001f);
-		}
+		AssertPacked(stage);
 	}
 
 	[Fact]
