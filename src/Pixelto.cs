@@ -121,11 +121,11 @@ public class Pixelto : MonoBehaviour {
 		// Euler z is rounded to whole degrees, so only 0, 90, 180 or -90 degrees match; any other
 		// angle keeps x = 1, y = 1.
 		switch(Mathf.RoundToInt(base.transform.localEulerAngles.z)){
-		case (int) 90:
+		case 90:
 			x = -1;
 			y = -1;
 			break;
-		case (int)-180:
+		case -180:
 		case 180:
 			x = -1;
 			y = 1;
