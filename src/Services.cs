@@ -28,15 +28,14 @@ public class Services : MonoBehaviour
 	/// </summary>
 	public static void FB_Share(string AppId, string link, string pictureLink, string name, string caption, string description, string redirectUri)
 	{
-		string empty = string.Empty;
-		empty = "http://www.facebook.com/dialog/feed";
+		string feedDialog = "http://www.facebook.com/dialog/feed";
 		// A null or empty redirect falls back to the site root so the dialog always has a return
 		// target.
 		if (string.IsNullOrEmpty(redirectUri))
 		{
 			redirectUri = "http://www.facebook.com";
 		}
-		Application.OpenURL(empty + "?app_id=" + AppId + "&link=" + WWW.EscapeURL(link) + "&picture=" + WWW.EscapeURL(pictureLink) + "&name=" + WWW.EscapeURL(name) + "&caption=" + WWW.EscapeURL(caption) + "&description=" + WWW.EscapeURL(description) + "&redirect_uri=" + WWW.EscapeURL(redirectUri));
+		Application.OpenURL(feedDialog + "?app_id=" + AppId + "&link=" + WWW.EscapeURL(link) + "&picture=" + WWW.EscapeURL(pictureLink) + "&name=" + WWW.EscapeURL(name) + "&caption=" + WWW.EscapeURL(caption) + "&description=" + WWW.EscapeURL(description) + "&redirect_uri=" + WWW.EscapeURL(redirectUri));
 	}
 	
 	/// <summary>
@@ -52,9 +51,8 @@ public class Services : MonoBehaviour
 	/// </summary>
 	public static void TW_Share(string text, string url, string related, string lang = "en")
 	{
-		string empty = string.Empty;
-		empty = "http://twitter.com/intent/tweet";
-		Application.OpenURL(empty + "?text=" + WWW.EscapeURL(text) + "&url=" + WWW.EscapeURL(url) + "&related=" + WWW.EscapeURL(related) + "&lang=" + WWW.EscapeURL(lang));
+		string tweetIntent = "http://twitter.com/intent/tweet";
+		Application.OpenURL(tweetIntent + "?text=" + WWW.EscapeURL(text) + "&url=" + WWW.EscapeURL(url) + "&related=" + WWW.EscapeURL(related) + "&lang=" + WWW.EscapeURL(lang));
 	}
 	
 	/// <summary>
