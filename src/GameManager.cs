@@ -634,9 +634,9 @@ public class GameManager : MonoBehaviour
     /// </summary>
     public bool isGalleryAd()
     {
-        bool temo = galleryAd;
+        bool showAd = galleryAd;
         galleryAd = !galleryAd;
-        return temo;
+        return showAd;
     }
     
 

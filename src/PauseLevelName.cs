@@ -38,9 +38,9 @@ public class PauseLevelName : MonoBehaviour {
 
 		// Half the title renderer's width; with a width of 4, the decorations sit at x = -2.5 and
 		// 2.5.
-		float fy = mr.bounds.size.x / 2;
+		float halfWidth = mr.bounds.size.x / 2;
 		float padding = 0.5f;
-		tide1.transform.localPosition = new Vector3(-fy-padding,this.y,0);
-		tide2.transform.localPosition = new Vector3(fy+padding,this.y,0);
+		tide1.transform.localPosition = new Vector3(-halfWidth-padding,this.y,0);
+		tide2.transform.localPosition = new Vector3(halfWidth+padding,this.y,0);
 	}
 }
