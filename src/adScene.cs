@@ -35,14 +35,14 @@ public class adScene : MonoBehaviour {
 		// unchanged.
 		switch (lang) {
 		case 1://EN
-		case 2://ES
+		case 2://DE
 		case 3://FR
 		case 5://IT
-		case 6://NL
-		case 7://DE
-		case 8://PT
-		case 9://AR
-		case 10://ZH_CN
+		case 6://ES
+		case 7://PT
+		case 8://ZH_CN
+		case 9://ZH_TW
+		case 10://KO
 			t1.text = "This is Your story".ToUpper();
 			t2.text = "You have chosen the path of self-knowledge";
 			t3.text = "Unlock the next chapter to continue your journey";
@@ -179,14 +179,14 @@ public class adScene : MonoBehaviour {
 		// Same language split as SetTexts; codes outside 1–10 show no toast.
 		switch (lang) {
 		case 1://EN
-		case 2://ES
+		case 2://DE
 		case 3://FR
 		case 5://IT
-		case 6://NL
-		case 7://DE
-		case 8://PT
-		case 9://AR
-		case 10://ZH_CN
+		case 6://ES
+		case 7://PT
+		case 8://ZH_CN
+		case 9://ZH_TW
+		case 10://KO
 			AndroidNativePopups.OpenToast("There is no video available now. Please try again later", AndroidNativePopups.ToastDuration.Short);
 			break;
 		case 4://RU
