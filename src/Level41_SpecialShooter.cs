@@ -51,7 +51,7 @@ public class Level41_SpecialShooter : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D col){
 		// Matches the object name exactly; other colliders are ignored.
 		if(col.gameObject.name == "Wall"){
-			GameObject e = Instantiate(Explosion) as GameObject;
+			GameObject e = Instantiate(Explosion);
 			e.transform.position = transform.position;
 			iTween.ScaleTo(e, iTween.Hash("time", 0.5f, "x", 3, "y", 3, "easetype", iTween.EaseType.easeInExpo));
 			e.transform.parent = transform.parent;
