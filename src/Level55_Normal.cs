@@ -170,7 +170,6 @@ public class Level55_Normal : MonoBehaviour {
 	}
 	void AfterMovedPlayer(){
 		followCam = true;
-		SVGImporter.SVGFrameAnimator Anim = new SVGImporter.SVGFrameAnimator();
 	}
 
 	IEnumerator Animus1(float t){

@@ -92,8 +92,8 @@ public class MoveToRepeater_improved1_animation_level12_2 : MonoBehaviour {
 			audio1_2.volume = a1Vol;
 			audio1_2.Play();
 		}
-		// The fade checks first1 only after the flip below, so it fades the source that was just
-		// started: each sound lasts about 0.2 seconds at 0.5 per 0.1 second step.
+		// The fade checks first1 before the flip below, so it fades the other source, the one
+		// started on the previous leg.
 		StartCoroutine(stfu1(0.5f));
 		first1 = !first1;
 		iTween.MoveTo(gameObject,h1);
