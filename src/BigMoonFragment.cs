@@ -31,7 +31,6 @@ public class BigMoonFragment : MonoBehaviour {
 			body.isKinematic = false;
 			// The offset isn't normalised, so the push grows with distance to target.
 			body.AddForce((target.transform.position - transform.position)*force);
-			var anim = new Animation();
 			StartCoroutine(WaitIE());
 
 			if(shadow  != null ){

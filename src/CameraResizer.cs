@@ -8,9 +8,8 @@ public class CameraResizer : MonoBehaviour {
 		delta = 9.606f;
 		float x = Screen.width;
 		float y = Screen.height;
-		var z = GetComponent < Camera  >();
 		// Keeps the width fixed, e.g. 16:9 landscape gives 9.606/1.778 ≈ 5.40.
-		z.orthographicSize = delta/(x/y);
+		GetComponent < Camera  >().orthographicSize = delta/(x/y);
 	}
 	
 	// Update is called once per frame

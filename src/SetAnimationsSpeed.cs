@@ -12,10 +12,8 @@ public class SetAnimationsSpeed : MonoBehaviour
 	{
 		foreach (Animation anime in this.animes)
 		{
-			Animation anime2 = anime;
-			string name = anime2.clip.name;
 			// Sets speed only on each Animation's default clip, looked up by clip name.
-			anime2[name].speed = this.speed;
+			anime[anime.clip.name].speed = this.speed;
 		}
 	}
 
