@@ -17,9 +17,9 @@ public class AnimationsDelay : MonoBehaviour {
 	
 	}
 
-	IEnumerator PlayIE ( int num , float secs){
+	IEnumerator PlayIE ( int index , float secs){
 		yield return new WaitForSeconds(secs);
-		animes[num].Play();
+		animes[index].Play();
 	}
 	
 }

@@ -97,7 +97,7 @@ public class Cubanimes : MonoBehaviour {
 		StartCoroutine (startMusicIE ());
 	}
 	void valueTo_5(){
-		// This adds num to the lines each update instead of setting a position, so the total
+		// This adds offset to the lines each update instead of setting a position, so the total
 		// offset depends on how many updates run, not just on the final 0.3.
 		iTween.ValueTo ( gameObject, iTween.Hash ( "time"      , time1, "delay" , delay4+3, "easetype", es4, "from", 0, "to", 0.3f, "onupdate" , "update5" ));
 	}
@@ -117,9 +117,9 @@ public class Cubanimes : MonoBehaviour {
 	void update4(float size){
 		Camera.main.orthographicSize = size;
 	}
-	void update5(float num){
-		lines1.localPosition = lines1.localPosition + new Vector3 (0, num, 0);
-		lines2.localPosition = lines2.localPosition - new Vector3 (0, num,0);
+	void update5(float offset){
+		lines1.localPosition = lines1.localPosition + new Vector3 (0, offset, 0);
+		lines2.localPosition = lines2.localPosition - new Vector3 (0, offset,0);
 	}
 
 	void onComplete4(){

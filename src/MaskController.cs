@@ -12,12 +12,12 @@ public class MaskController : MonoBehaviour
     public float delta;
     public bool XorY;
     public float x, y;
-    float xx, yy;
+    float startX, startY;
     float distance;
     void Start()
     {
-        xx = transform.localPosition.x;
-        yy = transform.localPosition.y;
+        startX = transform.localPosition.x;
+        startY = transform.localPosition.y;
     }
 
     void Update()
@@ -26,12 +26,12 @@ public class MaskController : MonoBehaviour
         {
             distance = Mathf.Abs(endPos.y - player.position.y) * delta;
             // z stays fixed at 10.5 so the mask keeps its depth.
-            transform.localPosition = new Vector3(x + distance, yy, 10.5f);
+            transform.localPosition = new Vector3(x + distance, startY, 10.5f);
         }
         else
         {
             distance = Mathf.Abs(endPos.x - player.position.x) * delta;
-            transform.localPosition = new Vector3(xx, y + distance, 10.5f);
+            transform.localPosition = new Vector3(startX, y + distance, 10.5f);
         }
     }
 }

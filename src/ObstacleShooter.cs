@@ -21,7 +21,7 @@ public class ObstacleShooter : MonoBehaviour
     public float opaTimer = 0.5f;
     public Object ArrowObject;
 
-    GameObject obj;
+    GameObject player;
     GameObject[] Arrows;
     bool[] launched;
 
@@ -47,7 +47,7 @@ public class ObstacleShooter : MonoBehaviour
 
         velocity = new Vector2[ArrowCount];
         sprites = new SVGImporter.SVGRenderer[ArrowCount];
-        obj = GameObject.Find("Player");
+        player = GameObject.Find("Player");
 
 
         for (var i = 0; i < ArrowCount; i++)
@@ -97,7 +97,7 @@ public class ObstacleShooter : MonoBehaviour
         if (shootPlayer)
         {
 
-            Vector2 dir = obj.transform.position - this.transform.position;
+            Vector2 dir = player.transform.position - this.transform.position;
             var angle = Mathf.Atan2(dir.y, dir.x) * Mathf.Rad2Deg;
 
 

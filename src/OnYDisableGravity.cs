@@ -6,10 +6,10 @@ public class OnYDisableGravity : MonoBehaviour {
     public float y;
 	// Use this for initialization
 	void Start () {
-        StartCoroutine(ie(0.1f));
+        StartCoroutine(CheckHeightIE(0.1f));
 	}
 
-    IEnumerator ie(float delay) {
+    IEnumerator CheckHeightIE(float delay) {
         yield return new WaitForSeconds(delay);
         // Compares world-space height, strictly below y.
         if (transform.position.y < y)
@@ -17,6 +17,6 @@ public class OnYDisableGravity : MonoBehaviour {
             body.isKinematic = true;
         }
         // Relaunches itself so the height check keeps repeating every 0.1 seconds.
-        StartCoroutine(ie(0.1f));
+        StartCoroutine(CheckHeightIE(0.1f));
     }
 }
