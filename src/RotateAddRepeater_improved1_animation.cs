@@ -76,8 +76,8 @@ public class RotateAddRepeater_improved1_animation : MonoBehaviour {
 			audioS2.volume = maxVol;
 		}
 		StartCoroutine (stfu (0.5f));
-		// The flag flips after the coroutine starts, so stfu fades the source that was just
-		// started.
+		// stfu reads the flag before it flips below, so it fades the other source, the one
+		// started last time.
 		first = !first;
 	}
 
